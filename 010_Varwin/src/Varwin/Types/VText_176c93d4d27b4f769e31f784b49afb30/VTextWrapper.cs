@@ -1,0 +1,89 @@
+using System;
+using UnityEngine;
+using Varwin;
+using Varwin.Public;
+
+namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
+{
+    public partial class VTextWrapper : Wrapper
+    {
+        /// <summary>
+        /// Размер шрифта
+        /// </summary>
+        [Variable(nameRu: "Размер шрифта", nameEn: "Size font", nameKz: "Шрифт өлшемі", nameZhCn: "字型大小", nameKo: "글꼴 크기")]
+        [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
+        public object Size
+        {
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.Size, VarwinObjectDescriptor.gameObject); }
+            set
+            {
+                object validated_value_to_set;
+                // Only a value that converts to Single gets through, and the converted value is
+                // stored, never the raw input.
+                if (Validation.ValidateAndConvert(value, typeof(System.Single), out validated_value_to_set))
+                {
+                    // The dynamic cast defers conversion to run time, so the validated object is
+                    // bound to whatever type the underlying property declares.
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Size = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                }
+                else
+                {
+                    // A rejected value is only logged and the current size stays as it was;
+                    // nothing is thrown back to the logic editor.
+                    Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Size"));
+                }
+            }
+        }
+
+        /// <summary>
+        /// максимальный
+        /// </summary>
+        [VariableGroup("FontSizeOptions")]
+        [ArgsFormat("font size {%}", "шриф өлшемі {%}", null, null, null, null, null, null, "字型大小{%}", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "글꼴 크기 {%}", null, null, null, null, null, null, "размер шрифта {%}")]
+        [Variable(nameRu: "максимальный", nameEn: "max", nameKz: "максималды", nameZhCn: "最大字體", nameKo: "최대")]
+        [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
+        public object SetMaxFontSize
+        {
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetMaxFontSize, VarwinObjectDescriptor.gameObject); }
+            set
+            {
+                object validated_value_to_set;
+                if (Validation.ValidateAndConvert(value, typeof(System.Single), out validated_value_to_set))
+                {
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetMaxFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                }
+                else
+                {
+                    // This string names the property in the error message, so it must be updated
+                    // if the property is renamed.
+                    Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "SetMaxFontSize"));
+                }
+            }
+        }
+
+        /// <summary>
+        /// минимальный
+        /// </summary>
+        [VariableGroup("FontSizeOptions")]
+        [ArgsFormat("{%} font size", "{%} шриф өлшемі", null, null, null, null, null, null, "{%}字型大小", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "{%} 글꼴 크기", null, null, null, null, null, null, "{%} размер шрифта")]
+        [Variable(nameRu: "минимальный", nameEn: "min", nameKz: "минималды", nameZhCn: "最小字體", nameKo: "최소")]
+        [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
+        public object SetMinFontSize
+        {
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetMinFontSize, VarwinObjectDescriptor.gameObject); }
+            set
+            {
+                object validated_value_to_set;
+                // Same check as for Size. Nothing here keeps the minimum at or below the maximum.
+                if (Validation.ValidateAndConvert(value, typeof(System.Single), out validated_value_to_set))
+                {
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetMinFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                }
+                else
+                {
+                    Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "SetMinFontSize"));
+                }
+            }
+        }
+    }
+}
