@@ -1,0 +1,104 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using Photon.Realtime;
+using Unity.Netcode;
+using UnityEngine;
+using Varwin.Public;
+using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
+using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
+using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
+
+namespace Example
+{
+    /// <summary>
+    /// Builds each object as its prefab would: the GameObjects and components, the references that
+    /// the prefab sets (private serialized ones by reflection, as the engine's loader does), and the
+    /// descriptor entries under the names that the wrapper looks up. The object is built inactive
+    /// and then activated, so Awake and OnEnable see the references set, as on instantiation.
+    /// </summary>
+    public static class Prefabs
+    {
+        public static GameObject Build(string name, Action<GameObject> setup)
+        {
+            var root = new GameObject(name);
+            root.SetActive(false);
+            root.AddComponent<VarwinObjectDescriptor>();
+            setup(root);
+            root.SetActive(true);
+            return root;
+        }
+
+        public static GameObject Child(GameObject parent, string name)
+        {
+            var child = new GameObject(name);
+            child.transform.SetParent(parent.transform, false);
+            return child;
+        }
+
+        public static T Register<T>(GameObject root, string name, T component) where T : Component
+        {
+            root.GetComponent<VarwinObjectDescriptor>().Components.Add(new ComponentReference { Name = name, Component = component });
+            return component;
+        }
+
+        public static void SetField(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        /// <summary>Runs a block's coroutine in the frame loop, as a scene's logic does, until it ends.</summary>
+        public static int RunBlock(GameObject gameObject, IEnumerator block, int maxFrames = 10000)
+        {
+            var coroutine = gameObject.GetComponent<MonoBehaviour>().StartCoroutine(block);
+            var frames = 0;
+            for (; !coroutine.IsDone && frames < maxFrames; frames++)
+            {
+                FrameLoop.Tick();
+            }
+
+            return frames;
+        }
+
+        /// <summary>Builds the object twice and spawns one copy as the server's, the other as a client's.</summary>
+        public static (GameObject Server, GameObject Client) Networked(Func<GameObject> build)
+        {
+            var server = build();
+            var client = build();
+            server.GetComponent<NetworkObject>().Spawn();
+            client.GetComponent<NetworkObject>().SpawnAsClientOf(server.GetComponent<NetworkObject>());
+            return (server, client);
+        }
+
+        public static GameObject BallsBox() => Build("BallsBox", root =>
+        {
+            root.AddComponent<VarwinObject>();
+            Register(root, "BallsBox_0", root.AddComponent<BallsBox>());
+        });
+
+        public static GameObject DefaultSpawnPoint(bool registered = true) => Build("DefaultSpawnPoint", root =>
+        {
+            root.AddComponent<VarwinObject>();
+            var spawnPoint = root.AddComponent<SpawnPoint>();
+            if (registered)
+            {
+                Register(root, "SpawnPoint_0", spawnPoint);
+            }
+        });
+
+        public static GameObject PhotonNull() => Build("PhotonRealtime", root => root.AddComponent<PhotonRealtimeNull>());
+
+        public static GameObject VEmptyObject() => Build("VEmptyObject", root =>
+        {
+            root.AddComponent<SphereCollider>();
+            Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
+            root.AddComponent<VEmptyObject>().Model = Child(root, "Model");
+        });
+
+        public static GameObject SKCoin() => Build("SKCoin", root =>
+        {
+            root.AddComponent<SKCoin>();
+            Register(root, "NonOverlayHighlighter_0", root.AddComponent<NonOverlayHighlighter>());
+        });
+    }
+}

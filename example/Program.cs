@@ -1,0 +1,46 @@
+using System;
+using Photon.Realtime;
+using UnityEngine;
+using Varwin.Public;
+using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
+using Varwin.Types.DefaultSpawnPoint_7c6e2eb4e611426e9f6e55adc07c6649;
+using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
+using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
+using static Example.Prefabs;
+
+namespace Example
+{
+    /// <summary>
+    /// Plays the host's part: builds a small scene with one object of each package, creates each
+    /// wrapper as the runtime would, calls its blocks as a scene's logic would, and prints what it
+    /// sees.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            ProjectData.GameMode = GameMode.Edit;
+            var box = new BallsBoxWrapper(BallsBox());
+            Console.WriteLine($"BallsBox: found {box.BallsBox_0.GetType().Name} and {box.VarwinObject_0.GetType().Name}");
+
+            var spawnPoint = new DefaultSpawnPointWrapper(DefaultSpawnPoint());
+            Console.WriteLine($"DefaultSpawnPoint: SpawnPoint_0 {(spawnPoint.SpawnPoint_0 ? "found" : "missing")}");
+
+            PhotonNull();
+            var photonPlayer = new Player { NickName = "Guest", UserId = "1" };
+            Console.WriteLine($"Photon player: {photonPlayer.NickName} ({photonPlayer.UserId})");
+
+            var empty = new VEmptyObjectWrapper(VEmptyObject());
+            var model = empty.VEmptyObject_3122f1a3.Model;
+            Console.WriteLine($"VEmptyObject in Edit: model shown {model.activeSelf}");
+            ProjectData.GameMode = GameMode.View;
+            Console.WriteLine($"VEmptyObject in View: model shown {model.activeSelf}, collider on {empty.VEmptyObject_3122f1a3.Collider.enabled}");
+
+            var coin = new SKCoinWrapper(SKCoin());
+            Console.WriteLine($"SKCoin: found {coin.SKCoin_0.GetType().Name} and {coin.NonOverlayHighlighter_0.GetType().Name}");
+
+            FrameLoop.Tick(3);
+            Console.WriteLine($"Ran {Time.frameCount} frames");
+        }
+    }
+}

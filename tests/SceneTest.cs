@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Each test starts in a new scene and sees the errors that the code logs.</summary>
+    public abstract class SceneTest : IDisposable
+    {
+        protected readonly List<string> Errors = new List<string>();
+
+        protected SceneTest()
+        {
+            FrameLoop.Reset();
+            Application.logMessageReceived += OnLog;
+        }
+
+        public void Dispose() => Application.logMessageReceived -= OnLog;
+
+        private void OnLog(string condition, string stackTrace, LogType type)
+        {
+            if (type == LogType.Error || type == LogType.Exception)
+            {
+                Errors.Add(condition);
+            }
+        }
+    }
+}
