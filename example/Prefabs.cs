@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using System.Reflection;
-using Photon.Realtime;
 using Unity.Netcode;
 using UnityEngine;
 using Varwin.Public;
 using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
+using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 
@@ -86,7 +86,7 @@ namespace Example
             }
         });
 
-        public static GameObject PhotonNull() => Build("PhotonRealtime", root => root.AddComponent<PhotonRealtimeNull>());
+        public static GameObject PhotonNull() => Build("PhotonRealtime", root => root.AddComponent<Photon.Realtime.PhotonRealtimeNull>());
 
         public static GameObject VEmptyObject() => Build("VEmptyObject", root =>
         {
@@ -100,5 +100,31 @@ namespace Example
             root.AddComponent<SKCoin>();
             Register(root, "NonOverlayHighlighter_0", root.AddComponent<NonOverlayHighlighter>());
         });
+    
+        public static GameObject PlayerRig() => Build("Player", root =>
+        {
+            var player = root.AddComponent<Player>();
+            var head = Child(root, "Head");
+            head.transform.localPosition = new Vector3(0, 1.7f, 0);
+            SetField(player, "_head", head.transform);
+            Register(root, "PointerSettings_0", root.AddComponent<PointerSettings>());
+            var hands = Register(root, "HandsController_1", root.AddComponent<HandsController>());
+            SetField(hands, "_leftHand", HandCollider(root, hands, "LeftHand", "HandCollider_0"));
+            SetField(hands, "_rightHand", HandCollider(root, hands, "RightHand", "HandCollider_1"));
+            Register(root, "VirtualObject_0", head.AddComponent<VirtualObject>());
+            Register(root, "VirtualObject_1", root.transform.GetChild(1).gameObject.AddComponent<VirtualObject>());
+            Register(root, "VirtualObject_2", root.transform.GetChild(2).gameObject.AddComponent<VirtualObject>());
+            var fixer = Register(root, "SortingOrderFixer_0", root.AddComponent<SortingOrderFixer>());
+            SetField(fixer, "_targetComponent", head.GetComponent<VirtualObject>());
+        });
+
+        private static HandCollider HandCollider(GameObject root, HandsController hands, string name, string registeredAs)
+        {
+            var hand = Child(root, name);
+            hand.AddComponent<SphereCollider>().radius = 0.05f;
+            var collider = Register(root, registeredAs, hand.AddComponent<HandCollider>());
+            collider.Hands = hands;
+            return collider;
+        }
     }
 }

@@ -1,9 +1,10 @@
 using System;
-using Photon.Realtime;
 using UnityEngine;
 using Varwin.Public;
 using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
+using Varwin.PlatformAdapter;
 using Varwin.Types.DefaultSpawnPoint_7c6e2eb4e611426e9f6e55adc07c6649;
+using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 using static Example.Prefabs;
@@ -27,7 +28,7 @@ namespace Example
             Console.WriteLine($"DefaultSpawnPoint: SpawnPoint_0 {(spawnPoint.SpawnPoint_0 ? "found" : "missing")}");
 
             PhotonNull();
-            var photonPlayer = new Player { NickName = "Guest", UserId = "1" };
+            var photonPlayer = new Photon.Realtime.Player { NickName = "Guest", UserId = "1" };
             Console.WriteLine($"Photon player: {photonPlayer.NickName} ({photonPlayer.UserId})");
 
             var empty = new VEmptyObjectWrapper(VEmptyObject());
@@ -38,6 +39,26 @@ namespace Example
 
             var coin = new SKCoinWrapper(SKCoin());
             Console.WriteLine($"SKCoin: found {coin.SKCoin_0.GetType().Name} and {coin.NonOverlayHighlighter_0.GetType().Name}");
+
+            var player = new PlayerWrapper(PlayerRig());
+            var playerObject = player.VarwinObjectDescriptor.gameObject;
+            player.HandsController_1_AnyHandCollided += (hand, wrapper) => Console.WriteLine($"Player: {hand} collided with {wrapper}");
+            FrameLoop.Tick();
+            player.WalkingSpeed = 3;
+            Input.SetKey(KeyCode.W, true);
+            FrameLoop.Tick(60);
+            Input.SetKey(KeyCode.W, false);
+            Console.WriteLine($"Player walked to {playerObject.transform.position}, head at {player.HeadPosition}");
+            player.TeleportToVector(new Vector3(0, 0, 10));
+            RunBlock(playerObject, player.MoveToObjectWithSpeed(box, 5));
+            RunBlock(playerObject, player.Rotate(90));
+            Console.WriteLine($"Player moved to the box at {playerObject.transform.position}, facing {playerObject.transform.eulerAngles.y}");
+            player.HandCollider_0.SendMessage("OnCollisionEnter", new Collision(box.VarwinObjectDescriptor.gameObject));
+            InputAdapter.Left.Grab(box.VarwinObjectDescriptor.gameObject);
+            Console.WriteLine($"Player holds the box in the left hand: {player.CheckObjectInLeftHand(box)}");
+            RunBlock(playerObject, player.HandsController_1_VibrateWithPresetForRightHand(Player.VibrationPreset.Strong));
+            Console.WriteLine($"Right controller pulses: {InputAdapter.Right.Pulses.Count}");
+            player.WalkingSpeed = "fast";
 
             FrameLoop.Tick(3);
             Console.WriteLine($"Ran {Time.frameCount} frames");

@@ -4,6 +4,7 @@
 namespace UnityEngine.EventSystems { }
 namespace UnityEngine.Events { }
 namespace UnityEngine.Networking { }
+namespace UnityEngine.UI { }
 namespace Varwin.ApiParameters { }
 namespace Varwin.Core { }
 namespace Varwin.Core.UI { }
@@ -12,7 +13,6 @@ namespace Varwin.Data.ServerData { }
 namespace Varwin.Logic.Conditions { }
 namespace Varwin.Models { }
 namespace Varwin.Models.Data { }
-namespace Varwin.PlatformAdapter { }
 namespace Varwin.PlatformAdapter.XR { }
 namespace Varwin.PUN { }
 namespace Varwin.PublicLogic { }

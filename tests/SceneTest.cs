@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using Varwin.PlatformAdapter;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -15,7 +16,13 @@ namespace Tests
         protected SceneTest()
         {
             FrameLoop.Reset();
+            InputAdapter.Reset();
             Application.logMessageReceived += OnLog;
+        }
+
+        protected static void AssertNear(Vector3 expected, Vector3 actual)
+        {
+            Assert.True(expected == actual, $"Expected {expected}, got {actual}");
         }
 
         public void Dispose() => Application.logMessageReceived -= OnLog;

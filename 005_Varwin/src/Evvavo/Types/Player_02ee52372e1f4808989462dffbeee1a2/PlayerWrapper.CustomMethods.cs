@@ -1,19 +1,19 @@
 using System.Collections;
-using Evvavo;
-using Evvavo.Logic.Conditions;
-using Evvavo.PublicLogic;
+using Varwin;
+using Varwin.Logic.Conditions;
+using Varwin.PublicLogic;
 using UnityEngine;
-using Evvavo.Data;
-using Evvavo.Data.ServerData;
-using Evvavo.WWW;
-using Evvavo.UI;
+using Varwin.Data;
+using Varwin.Data.ServerData;
+using Varwin.WWW;
+using Varwin.UI;
 using UnityEngine.UI;
-using Evvavo.Core.UI;
-using Evvavo.UI.Runtime;
-using Evvavo.Models.Data;
-using Evvavo.Public;
+using Varwin.Core.UI;
+using Varwin.UI.Runtime;
+using Varwin.Models.Data;
+using Varwin.Public;
 
-namespace Evvavo.Types.Player_02ee52372e1f4808989462dffbeee1a2
+namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
 	public partial class PlayerWrapper : Wrapper
 	{
@@ -50,7 +50,7 @@ namespace Evvavo.Types.Player_02ee52372e1f4808989462dffbeee1a2
 			var var4 = (float)var1;
 			// The vibration coroutine runs wrapped so an exception inside it is caught rather than
 			// ending this action, and this action waits until it finishes.
-			yield return DebugUtils.StartCoroutineWithTryCatch(var2.VibrateWithParamsForLeftHand(var3, var4), EvvavoObjectDescriptor.gameObject);
+			yield return DebugUtils.StartCoroutineWithTryCatch(var2.VibrateWithParamsForLeftHand(var3, var4), VarwinObjectDescriptor.gameObject);
 		}
 	}
 }

@@ -27,13 +27,13 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         {
             // Arguments arrive as dynamic from the logic editor, so each is checked and converted
             // before the typed call; on failure the coroutine ends and the player does not move.
-            if (!Validation.ValidateAndConvert(targetWrapper, typeof(Wrapper), out var targetWrapper__loc0__)) {
+            if (!Validation.ValidateAndConvert(targetWrapper, typeof(Wrapper), out dynamic targetWrapper__loc0__)) {
                 // The trailing index is the parameter's position, 0 for the target and 1 for the
                 // speed, and it selects which argument the localized error names.
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, targetWrapper, "MoveToObjectWithSpeed", 0));
                 yield break;
             }
-            if (!Validation.ValidateAndConvert(speed, typeof(float), out var speed__loc0__)) {
+            if (!Validation.ValidateAndConvert(speed, typeof(float), out dynamic speed__loc0__)) {
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, speed, "MoveToObjectWithSpeed", 1));
                 yield break;
             }
@@ -56,7 +56,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         public IEnumerator Rotate([SourceTypeContainer(typeof(float))] dynamic angle)
         {
             // A non-float angle logs an error and ends the coroutine without turning.
-            if (!Validation.ValidateAndConvert(angle, typeof(float), out var angle__loc0__)) {
+            if (!Validation.ValidateAndConvert(angle, typeof(float), out dynamic angle__loc0__)) {
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, angle, "Rotate", 0));
                 yield break;
             }

@@ -1,3 +1,4 @@
+using Varwin.Public;
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
 	public partial class PlayerWrapper : Wrapper

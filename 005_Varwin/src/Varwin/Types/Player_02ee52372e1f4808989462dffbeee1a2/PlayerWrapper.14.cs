@@ -1,3 +1,4 @@
+using Varwin.Public;
 using System;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 
@@ -11,8 +12,8 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		/// </summary>
 		/// <param name="strength">Strength</param>
 		/// <param name="duration">Duration, sec</param>
-		[Varwin.ActionGroup("VibrateWithParamsNew")]
-		[Varwin.LogicGroup("Controllers vibration", "Контроллердің дірілі",
+		[Varwin.Public.ActionGroup("VibrateWithParamsNew")]
+		[Varwin.Public.LogicGroup("Controllers vibration", "Контроллердің дірілі",
 		 null, null, null, null, null, null,
 		 "控制器振動",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -20,7 +21,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		 null, null, null, null, null, null,
 		 "Вибрации контроллеров",
 		 null, null, null, null, null, null, null, null, null, null, null)]
-		[Varwin.ArgsFormat("and strength [0-1] to {%} duration {%} s.", "күші [0-1] {%} ұзақтығы {%} с.",
+		[Varwin.Public.ArgsFormat("and strength [0-1] to {%} duration {%} s.", "күші [0-1] {%} ұзақтығы {%} с.",
 		 null, null, null, null, null, null,
 		 "且強度為 [0-1] {%}；持續 {%} 秒",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -28,7 +29,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		 null, null, null, null, null, null,
 		 "с силой [0-1] {%} продолжительностью {%} с.",
 		 null, null, null, null, null, null, null, null, null, null, null)]
-		[Varwin.Action("Vibrate with parameters for the right hand", "Оң қол теңшеулерімен дірілдету",
+		[Varwin.Public.Action("Vibrate with parameters for the right hand", "Оң қол теңшеулерімен дірілдету",
 		 null, null, null, null, null, null,
 		 "以指定的參數震動右手",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -67,7 +68,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		/// <summary>
 		/// The {%} placeholder marks where the preset block is inserted in each localized caption.
 		/// </summary>
-		[Varwin.ArgsFormat("with intensity {%}", "қарқындылығы {%}",
+		[Varwin.Public.ArgsFormat("with intensity {%}", "қарқындылығы {%}",
 		 null, null, null, null, null, null,
 		 "以強度{%}",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -75,7 +76,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		 null, null, null, null, null, null,
 		 "с интенсивностью {%}",
 		 null, null, null, null, null, null, null, null, null, null, null)]
-		[Varwin.LogicGroup("Controllers vibration", "Контроллердің дірілі",
+		[Varwin.Public.LogicGroup("Controllers vibration", "Контроллердің дірілі",
 		 null, null, null, null, null, null,
 		 "控制器振動",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -83,7 +84,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		 null, null, null, null, null, null,
 		 "Вибрации контроллеров",
 		 null, null, null, null, null, null, null, null, null, null, null)]
-		[Varwin.Action("Vibrate for the left hand", "Сол қол үшін дірілдету",
+		[Varwin.Public.Action("Vibrate for the left hand", "Сол қол үшін дірілдету",
 		 null, null, null, null, null, null,
 		 "震動左手",
 		 null, null, null, null, null, null, null, null, null, null, null, null, null, null, null,
@@ -91,8 +92,8 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		 null, null, null, null, null, null,
 		 "Завибрировать для левой руки",
 		 null, null, null, null, null, null, null, null, null, null, null)]
-		[Varwin.ActionGroup("VibrateSimple")]
-		public System.Collections.IEnumerator HandsController_1_VibrateWithPresetForLeftHand([Varwin.UseValueList("VibrationPreset")] [SourceTypeContainer(typeof(Player.VibrationPreset))] dynamic vibrationPreset)
+		[Varwin.Public.ActionGroup("VibrateSimple")]
+		public System.Collections.IEnumerator HandsController_1_VibrateWithPresetForLeftHand([Varwin.Public.UseValueList("VibrationPreset")] [SourceTypeContainer(typeof(Player.VibrationPreset))] dynamic vibrationPreset)
 		{
 			// The preset input is picked from the "VibrationPreset" value list, but it is still
 			// checked here since a block may feed any value.

@@ -7,7 +7,6 @@ using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using UnityEngine;
 using Varwin.WWW;
 using VarwinCore;
-using Object = Varwin.Public.Object;
 using Varwin.PublicScripts;
 
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2

@@ -1,8 +1,9 @@
+using Varwin.Public;
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
      public partial class PlayerWrapper : Wrapper
 	{
-		[Variable("teleportation is", title:"телепортация", ru:"телепортация", zh:"允許傳送", ko:"의 텔레포트 가능 여부")]
+		[Variable("teleportation is", kk:"телепортация", ru:"телепортация", zh:"允許傳送", ko:"의 텔레포트 가능 여부")]
 		[System.Obsolete]
 		[SourceTypeContainer(typeof(Player.AllowedStates))]
 		public dynamic IsTeleportationAllowed
@@ -28,8 +29,8 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		/// Unlike the other two settings, this one is not obsolete and is grouped under the motion
 		/// logic group.
 		/// </summary>
-		[LogicGroup("Motion", title:"Орын ауыстыру", zh:"動作", ko:"움직임", ru:"Перемещение")]
-		[Variable("hide arc on disabled teleport", title:"телепорт өшірілген кезде сәулені жасыру", zh:"不啟用傳送時隱藏弧線", ko:"이(가) 텔레포트 불가능 시 원 숨기기", ru:"скрывать луч при отключённом телепорте")]
+		[LogicGroup("Motion", kk:"Орын ауыстыру", zh:"動作", ko:"움직임", ru:"Перемещение")]
+		[Variable("hide arc on disabled teleport", kk:"телепорт өшірілген кезде сәулені жасыру", zh:"不啟用傳送時隱藏弧線", ko:"이(가) 텔레포트 불가능 시 원 숨기기", ru:"скрывать луч при отключённом телепорте")]
 		[SourceTypeContainer(typeof(bool))]
 		public dynamic IsArcIsHiddenOnDisabledTeleport
 		{
@@ -45,7 +46,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 				DebugUtils.ExecuteActionWithTryCatch(() => {Player_a24c6dbd.IsArcIsHiddenOnDisabledTeleport = __converted_value;}, VarwinObjectDescriptor.gameObject);
 			}
 		}
-		[Variable("moving via WASD buttons in Desktop-play mode is", title:"WASD пернелерінің көмегімен Desktop режимінде орын ауыстыру", zh:"允許以WASD按鍵在桌面版播放模式移動", ko:"이(가) 데스크톱 플레이 모드에서 WASD 버튼을 사용해서 이동가능 여부", ru:"перемещение с помощью клавиш WASD в режиме Desktop")]
+		[Variable("moving via WASD buttons in Desktop-play mode is", kk:"WASD пернелерінің көмегімен Desktop режимінде орын ауыстыру", zh:"允許以WASD按鍵在桌面版播放模式移動", ko:"이(가) 데스크톱 플레이 모드에서 WASD 버튼을 사용해서 이동가능 여부", ru:"перемещение с помощью клавиш WASD в режиме Desktop")]
 		[System.Obsolete]
 		[SourceTypeContainer(typeof(Player.AllowedStates))]
 		public dynamic IsWasdMovementAllowed

@@ -12,11 +12,9 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2 {
 /// Adapter that exposes the player to the visual logic editor; every block checks its inputs itself
 /// and logs an error instead of throwing.
 /// </summary>
-public class PlayerWrapper : Wrapper
+public partial class PlayerWrapper : Wrapper
 {
 
-    public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
-    public readonly Player Player_a24c6dbd;
     [ActionGroup("AllowMovementType")]
     [LogicGroup("Motion", "Орын ауыстыру", null, null, null, null, null, null, "動作", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "움직임", null, null, null, null, null, null, "Перемещение", null, null, null, null, null, null, null, null, null, null, null)]
     [Action("allow", "рұқсат ету", null, null, null, null, null, null, "許", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "허용", null, null, null, null, null, null, "разрешить", null, null, null, null, null, null, null, null, null, null, null)]

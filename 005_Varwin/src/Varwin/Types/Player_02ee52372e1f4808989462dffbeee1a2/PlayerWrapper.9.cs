@@ -19,7 +19,7 @@ using Random = UnityEngine.Random;
 using static Varwin.DebugUtils;
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
-    public partial class PlayerWrapper : Varwin.Types.Wrapper
+    public partial class PlayerWrapper : Wrapper
     {
         /// <summary>
         /// teleport to coordinates

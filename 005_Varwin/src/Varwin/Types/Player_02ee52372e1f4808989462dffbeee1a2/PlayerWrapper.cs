@@ -14,7 +14,7 @@ using Random = System.Random;
 using Varwin.Types.Varwinlogicdata_0ffb929e9d5640a79cdfcaedd28f40b3_3e35d692;
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 {
-    public partial class PlayerWrapper : Varwin.Types.GenericWrapper_f23423fc494b4eada1a477cf2e17681e_211a7af4.Wrapper
+    public partial class PlayerWrapper : Wrapper
     {
         public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
         public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player Player_a24c6dbd;

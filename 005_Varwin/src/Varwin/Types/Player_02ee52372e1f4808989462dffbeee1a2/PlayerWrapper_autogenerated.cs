@@ -1,7 +1,8 @@
+using Varwin.Public;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Player;
+using static Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player;
 using UnityEngine;
 
 namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
