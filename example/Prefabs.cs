@@ -7,6 +7,7 @@ using Varwin.Public;
 using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
+using Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 
 namespace Example
@@ -126,5 +127,12 @@ namespace Example
             collider.Hands = hands;
             return collider;
         }
+    
+        public static GameObject Drone() => Build("SKFlyingDrone", root =>
+        {
+            root.AddComponent<SKFlyingDrone>();
+            Register(root, "SKFlyingDroneSync_0", root.AddComponent<SKFlyingDroneSync>());
+            Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
+        });
     }
 }

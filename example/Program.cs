@@ -60,6 +60,15 @@ namespace Example
             Console.WriteLine($"Right controller pulses: {InputAdapter.Right.Pulses.Count}");
             player.WalkingSpeed = "fast";
 
+            var (droneServer, droneClient) = Networked(Drone);
+            var drone = new SKFlyingDrone_669de83692eb4abb900d478148968e7e_a0afe460(droneServer);
+            drone.ForwardBackward = 1;
+            drone.MovementSpeed = 2;
+            drone.Rotation = "0.5";
+            drone.RotationSpeed = 90;
+            FrameLoop.Tick(60);
+            Console.WriteLine($"Drone flew to {droneServer.transform.position}, turned {droneServer.transform.eulerAngles.y:F1}; its client copy to {droneClient.transform.position}");
+
             FrameLoop.Tick(3);
             Console.WriteLine($"Ran {Time.frameCount} frames");
         }

@@ -1,7 +1,7 @@
 using Unity.Netcode;
 using UnityEngine;
 
-namespace Evvavo.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
+namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
 {
     public class SKFlyingDroneSync : NetworkBehaviour
     {
