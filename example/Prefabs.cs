@@ -8,6 +8,7 @@ using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e;
+using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 
 namespace Example
@@ -133,6 +134,22 @@ namespace Example
             root.AddComponent<SKFlyingDrone>();
             Register(root, "SKFlyingDroneSync_0", root.AddComponent<SKFlyingDroneSync>());
             Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
+        });
+    
+        /// <summary>The joystick; its children are the handle, then the red, yellow, green and blue buttons.</summary>
+        public static GameObject Joystick() => Build("SKJoystick", root =>
+        {
+            var joystick = root.AddComponent<SKJoystick>();
+            root.AddComponent<SKJoystickNetwork>();
+            root.AddComponent<NetworkObject>();
+            SetField(joystick, "_handle", Child(root, "Handle").AddComponent<JoystickHandle>());
+            foreach (var color in new[] { "red", "yellow", "green", "blue" })
+            {
+                var button = Child(root, color + "Button");
+                button.AddComponent<SphereCollider>();
+                button.AddComponent<Animator>();
+                SetField(joystick, $"_{color}Button", button.AddComponent<JoystickButtonBehaviour>());
+            }
         });
     }
 }

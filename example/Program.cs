@@ -6,6 +6,7 @@ using Varwin.PlatformAdapter;
 using Varwin.Types.DefaultSpawnPoint_7c6e2eb4e611426e9f6e55adc07c6649;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
+using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 using static Example.Prefabs;
 
@@ -68,6 +69,20 @@ namespace Example
             drone.RotationSpeed = 90;
             FrameLoop.Tick(60);
             Console.WriteLine($"Drone flew to {droneServer.transform.position}, turned {droneServer.transform.eulerAngles.y:F1}; its client copy to {droneClient.transform.position}");
+
+            var (joystickServer, joystickClient) = Networked(Joystick);
+            FrameLoop.Tick();
+            var handle = joystickServer.transform.GetChild(0);
+            InputAdapter.Right.Use(joystickServer.transform.GetChild(1).gameObject);
+            InputAdapter.Left.Grab(handle.gameObject);
+            handle.localRotation = Quaternion.Euler(15, 0, -30);
+            FrameLoop.Tick(2);
+            var clientJoystick = joystickClient.GetComponent<SKJoystick>();
+            Console.WriteLine($"Joystick: red pressed {clientJoystick.RedButtonPressedValue}, axes ({clientJoystick.AxisX}, {clientJoystick.AxisY}) on the client");
+            InputAdapter.Right.StopUsing();
+            InputAdapter.Left.Release();
+            FrameLoop.Tick(2);
+            Console.WriteLine($"Joystick let go: red pressed {clientJoystick.RedButtonPressedValue}, axes ({clientJoystick.AxisX}, {clientJoystick.AxisY}) on the client");
 
             FrameLoop.Tick(3);
             Console.WriteLine($"Ran {Time.frameCount} frames");
