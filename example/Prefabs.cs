@@ -9,6 +9,7 @@ using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e;
 using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
+using Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 
 namespace Example
@@ -150,6 +151,15 @@ namespace Example
                 button.AddComponent<Animator>();
                 SetField(joystick, $"_{color}Button", button.AddComponent<JoystickButtonBehaviour>());
             }
+        });
+    
+        public static GameObject Bulb() => Build("TutorialBulb", root =>
+        {
+            var bulb = root.AddComponent<TutorialBulb>();
+            Register(root, "InteractableObjectBehaviour_0", root.AddComponent<InteractableObjectBehaviour>());
+            Register(root, "TutorialBulbSync_0", root.AddComponent<TutorialBulbNetwork>());
+            Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
+            SetField(bulb, "_light", Child(root, "Light").AddComponent<Light>());
         });
     }
 }

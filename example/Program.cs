@@ -7,6 +7,7 @@ using Varwin.Types.DefaultSpawnPoint_7c6e2eb4e611426e9f6e55adc07c6649;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
+using Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518c;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 using static Example.Prefabs;
 
@@ -83,6 +84,17 @@ namespace Example
             InputAdapter.Left.Release();
             FrameLoop.Tick(2);
             Console.WriteLine($"Joystick let go: red pressed {clientJoystick.RedButtonPressedValue}, axes ({clientJoystick.AxisX}, {clientJoystick.AxisY}) on the client");
+
+            var (bulbServer, bulbClient) = Networked(Bulb);
+            var bulb = new TutorialBulbWrapper(bulbServer);
+            var clientLight = bulbClient.GetComponentInChildren<Light>();
+            RunBlock(bulbServer, bulb.SetStateOff());
+            bulb.SetColor = Color.green;
+            FrameLoop.Tick();
+            Console.WriteLine($"Bulb off: on {bulb.IsOn()}; client light on {clientLight.enabled}");
+            RunBlock(bulbServer, bulb.SetStateOn());
+            FrameLoop.Tick();
+            Console.WriteLine($"Bulb on: on {bulb.IsOn()}, colour {bulb.SetColor}; client light on {clientLight.enabled}, colour {clientLight.color}");
 
             FrameLoop.Tick(3);
             Console.WriteLine($"Ran {Time.frameCount} frames");
