@@ -1,8 +1,11 @@
 using System;
 using System.Collections;
 using System.Reflection;
+using OutlineLibrary;
+using TMPro;
 using Unity.Netcode;
 using UnityEngine;
+using UnityEngine.UI;
 using Varwin.Public;
 using Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c;
 using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
@@ -10,6 +13,7 @@ using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e;
 using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
 using Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b;
+using Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 
 namespace Example
@@ -160,6 +164,34 @@ namespace Example
             Register(root, "TutorialBulbSync_0", root.AddComponent<TutorialBulbNetwork>());
             Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
             SetField(bulb, "_light", Child(root, "Light").AddComponent<Light>());
+        });
+    
+        /// <summary>The text panel: the canvas on the root, the panel's image on a child, the text inside it.</summary>
+        public static GameObject TextPanel() => Build("VText", root =>
+        {
+            var vText = root.AddComponent<VText>();
+            SetField(vText, "_canvas", root.AddComponent<Canvas>());
+            Register(root, "CanvasScaler_0", root.AddComponent<CanvasScaler>());
+            Register(root, "GraphicRaycaster_0", root.AddComponent<GraphicRaycaster>());
+            Register(root, "VTextSync_0", root.AddComponent<NetworkVText>());
+            Register(root, "NetworkObject_0", root.AddComponent<NetworkObject>());
+            Register(root, "OutlineHighligher_0", root.AddComponent<OutlineHighligher>());
+            var panel = Child(root, "Panel");
+            SetField(vText, "_panel", Register(root, "Image_0", panel.AddComponent<Image>()));
+            Register(root, "Mask_0", panel.AddComponent<Mask>());
+            SetField(vText, "_text", Register(root, "TextMeshProUGUI_f54dafb8", Child(panel, "Text").AddComponent<TextMeshProUGUI>()));
+            Register(root, "TextMeshProUGUI_0", Child(panel, "Placeholder").AddComponent<TextMeshProUGUI>());
+            foreach (var name in new[] { "Image_1", "Image_2", "Image_3", "Image_4" })
+            {
+                Register(root, name, Child(root, name).AddComponent<Image>());
+            }
+
+            Register(root, "Mask_1", root.transform.GetChild(3).gameObject.AddComponent<Mask>());
+            Register(root, "OutlineImage_3", panel.AddComponent<OutlineImage>());
+            Register(root, "OutlineImageBehaviour_0", panel.AddComponent<OutlineImageRenderer>());
+            Register(root, "OutlineImage_4", root.transform.GetChild(1).gameObject.AddComponent<OutlineImage>());
+            Register(root, "OutlineImageBehaviour_1", root.transform.GetChild(1).gameObject.AddComponent<OutlineImageRenderer>());
+            Register(root, "OutlineImage_5", root.transform.GetChild(2).gameObject.AddComponent<OutlineImage>());
         });
     }
 }

@@ -8,6 +8,7 @@ using Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Varwin.Types.SKCoin_5889cf1d50844e7c9666a5e063348217;
 using Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c;
 using Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518c;
+using Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30;
 using Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969;
 using static Example.Prefabs;
 
@@ -95,6 +96,19 @@ namespace Example
             RunBlock(bulbServer, bulb.SetStateOn());
             FrameLoop.Tick();
             Console.WriteLine($"Bulb on: on {bulb.IsOn()}, colour {bulb.SetColor}; client light on {clientLight.enabled}, colour {clientLight.color}");
+
+            var (textServer, textClient) = Networked(TextPanel);
+            var text = new VTextWrapper(textServer);
+            var clientText = new VTextWrapper(textClient);
+            text.SetTextBlockly("Hello, world");
+            text.Size = 48;
+            text.Bold = true;
+            text.Font = "RobotoMono";
+            text.HorizontalTextAlignment = VText.HorizontalAlignment.Center;
+            text.TextColor = Color.red;
+            FrameLoop.Tick();
+            Console.WriteLine($"Text: \"{text.GetTextBlockly()}\", size {text.Size}, bold {text.Bold}, font {text.Font}, centred {text.HorizontalTextAlignment}");
+            Console.WriteLine($"Text on the client: \"{clientText.GetTextBlockly()}\", size {clientText.Size}, font {clientText.TextMeshProUGUI_f54dafb8.font}, colour {clientText.TextColor}");
 
             FrameLoop.Tick(3);
             Console.WriteLine($"Ran {Time.frameCount} frames");

@@ -4,7 +4,6 @@
 namespace UnityEngine.EventSystems { }
 namespace UnityEngine.Events { }
 namespace UnityEngine.Networking { }
-namespace UnityEngine.UI { }
 namespace Varwin.ApiParameters { }
 namespace Varwin.Core { }
 namespace Varwin.Core.UI { }

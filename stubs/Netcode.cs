@@ -1,6 +1,7 @@
 // Stand-in for the network library (Unity.Netcode) that does its work in one process. The host
 // builds an object twice, spawns one copy as the server's (Spawn) and the other as a client's copy
-// of it (SpawnAsClientOf); OnNetworkSpawn runs on both, IsServer is true only on the server's. At
+// of it (SpawnAsClientOf), which receives the server's current values; OnNetworkSpawn runs on
+// both, IsServer is true only on the server's. At
 // the end of each frame (the network tick) every server-side NetworkVariable whose value changed is
 // sent to the client copy, where OnValueChanged fires.
 using System;
@@ -26,7 +27,7 @@ namespace Unity.Netcode
     public abstract class NetworkVariableBase
     {
         internal bool IsDirty;
-        internal abstract void SendTo(NetworkVariableBase receiver);
+        internal abstract void SendTo(NetworkVariableBase receiver, bool notify);
     }
 
     public class NetworkVariable<T> : NetworkVariableBase
@@ -59,10 +60,19 @@ namespace Unity.Netcode
             }
         }
 
-        internal override void SendTo(NetworkVariableBase receiver)
+        internal override void SendTo(NetworkVariableBase receiver, bool notify)
         {
-            ((NetworkVariable<T>)receiver).Value = _value;
-            receiver.IsDirty = false;
+            var other = (NetworkVariable<T>)receiver;
+            if (notify)
+            {
+                other.Value = _value;
+            }
+            else
+            {
+                other._value = _value;
+            }
+
+            other.IsDirty = false;
         }
     }
 
@@ -81,10 +91,14 @@ namespace Unity.Netcode
             SpawnHere();
         }
 
-        /// <summary>Spawns this copy as a client's copy of the server's object.</summary>
+        /// <summary>
+        /// Spawns this copy as a client's copy of the server's object: it receives the server's
+        /// current values first, without OnValueChanged, as a joining client does.
+        /// </summary>
         public void SpawnAsClientOf(NetworkObject server)
         {
             Copies.Add((server, this));
+            VariablePairs(server, this, (serverVariable, clientVariable) => serverVariable.SendTo(clientVariable, false));
             SpawnHere();
         }
 
@@ -101,28 +115,29 @@ namespace Unity.Netcode
             Copies.RemoveAll(x => !x.Server || !x.Client);
             foreach (var (server, client) in Copies)
             {
-                var clientBehaviours = client.GetComponents<NetworkBehaviour>();
-                foreach (var (serverBehaviour, index) in server.GetComponents<NetworkBehaviour>().Select((x, i) => (x, i)))
+                VariablePairs(server, client, (serverVariable, clientVariable) =>
                 {
-                    foreach (var field in Variables(serverBehaviour.GetType()))
+                    if (serverVariable.IsDirty)
                     {
-                        var variable = (NetworkVariableBase)field.GetValue(serverBehaviour);
-                        if (variable.IsDirty)
-                        {
-                            variable.SendTo((NetworkVariableBase)field.GetValue(clientBehaviours[index]));
-                        }
+                        serverVariable.SendTo(clientVariable, true);
                     }
-                }
+                });
             }
 
             foreach (var (server, _) in Copies)
             {
-                foreach (var behaviour in server.GetComponents<NetworkBehaviour>())
+                VariablePairs(server, server, (variable, _) => variable.IsDirty = false);
+            }
+        }
+
+        private static void VariablePairs(NetworkObject server, NetworkObject client, Action<NetworkVariableBase, NetworkVariableBase> action)
+        {
+            var clientBehaviours = client.GetComponents<NetworkBehaviour>();
+            foreach (var (serverBehaviour, index) in server.GetComponents<NetworkBehaviour>().Select((x, i) => (x, i)))
+            {
+                foreach (var field in Variables(serverBehaviour.GetType()))
                 {
-                    foreach (var field in Variables(behaviour.GetType()))
-                    {
-                        ((NetworkVariableBase)field.GetValue(behaviour)).IsDirty = false;
-                    }
+                    action((NetworkVariableBase)field.GetValue(serverBehaviour), (NetworkVariableBase)field.GetValue(clientBehaviours[index]));
                 }
             }
         }

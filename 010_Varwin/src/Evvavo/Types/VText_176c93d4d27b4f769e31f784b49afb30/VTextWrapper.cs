@@ -1,17 +1,17 @@
 using System.Linq;
 using UnityEngine.UI;
-using Evvavo;
-using Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30;
+using Varwin;
+using Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30;
 using TMPro;
-using Evvavo.Public;
+using Varwin.Public;
 using Unity.Netcode;
 using OutlineLibrary;
 
-namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
+namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 {
     public partial class VTextWrapper : Wrapper
     {
-        public readonly Evvavo.Public.EvvavoObjectDescriptor EvvavoObjectDescriptor;
+        public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
         public readonly VText VText_be1a1446;
         public readonly TMPro.TextMeshProUGUI TextMeshProUGUI_f54dafb8;
         public readonly UnityEngine.UI.CanvasScaler CanvasScaler_0;
@@ -35,53 +35,53 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
 
         public VTextWrapper(UnityEngine.GameObject gameObject) : base(gameObject)
         {
-            EvvavoObjectDescriptor = gameObject.GetComponent<Evvavo.Public.EvvavoObjectDescriptor>();
-            // The first EvvavoObject under the descriptor, inactive children included, must be a
+            VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
+            // The first VarwinObject under the descriptor, inactive children included, must be a
             // VText, or this cast throws and the wrapper is never built. A missing descriptor on
             // the GameObject also makes this line throw.
-            VText_be1a1446 = (VText) EvvavoObjectDescriptor.GetComponentInChildren<Evvavo.Public.EvvavoObject>(true);
+            VText_be1a1446 = (VText) VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
 
             // Each part is looked up by its registered name. A missing name leaves the field null
             // instead of throwing. With duplicate names the first entry wins. An entry of a
             // different type makes the cast throw.
-            this.TextMeshProUGUI_f54dafb8 = (TMPro.TextMeshProUGUI) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "TextMeshProUGUI_f54dafb8")?.Component);
-            this.CanvasScaler_0 = (UnityEngine.UI.CanvasScaler) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "CanvasScaler_0")?.Component);
-            this.GraphicRaycaster_0 = (UnityEngine.UI.GraphicRaycaster) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "GraphicRaycaster_0")?.Component);
-            this.Image_0 = (UnityEngine.UI.Image) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_0")?.Component);
-            this.Image_1 = (UnityEngine.UI.Image) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_1")?.Component);
-            this.Image_2 = (UnityEngine.UI.Image) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_2")?.Component);
-            this.TextMeshProUGUI_0 = (TMPro.TextMeshProUGUI) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "TextMeshProUGUI_0")?.Component);
-            this.Image_3 = (UnityEngine.UI.Image) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_3")?.Component);
-            this.Mask_0 = (UnityEngine.UI.Mask) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Mask_0")?.Component);
-            this.Image_4 = (UnityEngine.UI.Image) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_4")?.Component);
-            this.Mask_1 = (UnityEngine.UI.Mask) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Mask_1")?.Component);
-            this.VTextSync_0 = (NetworkVText) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "VTextSync_0")?.Component);
-            this.NetworkObject_0 = (Unity.Netcode.NetworkObject) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "NetworkObject_0")?.Component);
-            this.OutlineHighligher_0 = (OutlineLibrary.OutlineHighligher) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineHighligher_0")?.Component);
-            this.OutlineImage_3 = (OutlineLibrary.OutlineImage) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_3")?.Component);
-            this.OutlineImageBehaviour_0 = (OutlineLibrary.OutlineImageRenderer) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImageBehaviour_0")?.Component);
-            this.OutlineImage_4 = (OutlineLibrary.OutlineImage) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_4")?.Component);
-            this.OutlineImageBehaviour_1 = (OutlineLibrary.OutlineImageRenderer) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImageBehaviour_1")?.Component);
-            this.OutlineImage_5 = (OutlineLibrary.OutlineImage) (EvvavoObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_5")?.Component);
+            this.TextMeshProUGUI_f54dafb8 = (TMPro.TextMeshProUGUI) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "TextMeshProUGUI_f54dafb8")?.Component);
+            this.CanvasScaler_0 = (UnityEngine.UI.CanvasScaler) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "CanvasScaler_0")?.Component);
+            this.GraphicRaycaster_0 = (UnityEngine.UI.GraphicRaycaster) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "GraphicRaycaster_0")?.Component);
+            this.Image_0 = (UnityEngine.UI.Image) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_0")?.Component);
+            this.Image_1 = (UnityEngine.UI.Image) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_1")?.Component);
+            this.Image_2 = (UnityEngine.UI.Image) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_2")?.Component);
+            this.TextMeshProUGUI_0 = (TMPro.TextMeshProUGUI) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "TextMeshProUGUI_0")?.Component);
+            this.Image_3 = (UnityEngine.UI.Image) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_3")?.Component);
+            this.Mask_0 = (UnityEngine.UI.Mask) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Mask_0")?.Component);
+            this.Image_4 = (UnityEngine.UI.Image) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Image_4")?.Component);
+            this.Mask_1 = (UnityEngine.UI.Mask) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "Mask_1")?.Component);
+            this.VTextSync_0 = (NetworkVText) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "VTextSync_0")?.Component);
+            this.NetworkObject_0 = (Unity.Netcode.NetworkObject) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "NetworkObject_0")?.Component);
+            this.OutlineHighligher_0 = (OutlineLibrary.OutlineHighligher) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineHighligher_0")?.Component);
+            this.OutlineImage_3 = (OutlineLibrary.OutlineImage) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_3")?.Component);
+            this.OutlineImageBehaviour_0 = (OutlineLibrary.OutlineImageRenderer) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImageBehaviour_0")?.Component);
+            this.OutlineImage_4 = (OutlineLibrary.OutlineImage) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_4")?.Component);
+            this.OutlineImageBehaviour_1 = (OutlineLibrary.OutlineImageRenderer) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImageBehaviour_1")?.Component);
+            this.OutlineImage_5 = (OutlineLibrary.OutlineImage) (VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "OutlineImage_5")?.Component);
         
 
             // These entries expose the font, alignment and proportion options to logic under
             // string keys. Keys carry the full namespace and type path, so members such as Left
             // and Top stay distinct. Every new wrapper runs these Set calls again with the same
             // keys.
-            DynamicValueDictionary.Set("Evvavo.FontsContainer.Fonts.Ubuntu", FontsContainer.Fonts.Ubuntu);
-            DynamicValueDictionary.Set("Evvavo.FontsContainer.Fonts.PtSerif", FontsContainer.Fonts.PtSerif);
-            DynamicValueDictionary.Set("Evvavo.FontsContainer.Fonts.RobotoMono", FontsContainer.Fonts.RobotoMono);
-            DynamicValueDictionary.Set("Evvavo.FontsContainer.Fonts.BadScript", FontsContainer.Fonts.BadScript);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Left", VText.HorizontalAlignment.Left);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Right", VText.HorizontalAlignment.Right);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Center", VText.HorizontalAlignment.Center);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Flush", VText.HorizontalAlignment.Flush);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Top", VText.VerticalAlignment.Top);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Middle", VText.VerticalAlignment.Middle);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Bottom", VText.VerticalAlignment.Bottom);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.KeepProportionOptions.Save", VText.KeepProportionOptions.Save);
-            DynamicValueDictionary.Set("Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.KeepProportionOptions.Keep", VText.KeepProportionOptions.Keep);
+            DynamicValueDictionary.Set("Varwin.FontsContainer.Fonts.Ubuntu", FontsContainer.Fonts.Ubuntu);
+            DynamicValueDictionary.Set("Varwin.FontsContainer.Fonts.PtSerif", FontsContainer.Fonts.PtSerif);
+            DynamicValueDictionary.Set("Varwin.FontsContainer.Fonts.RobotoMono", FontsContainer.Fonts.RobotoMono);
+            DynamicValueDictionary.Set("Varwin.FontsContainer.Fonts.BadScript", FontsContainer.Fonts.BadScript);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Left", VText.HorizontalAlignment.Left);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Right", VText.HorizontalAlignment.Right);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Center", VText.HorizontalAlignment.Center);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.HorizontalAlignment.Flush", VText.HorizontalAlignment.Flush);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Top", VText.VerticalAlignment.Top);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Middle", VText.VerticalAlignment.Middle);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment.Bottom", VText.VerticalAlignment.Bottom);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.KeepProportionOptions.Save", VText.KeepProportionOptions.Save);
+            DynamicValueDictionary.Set("Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.KeepProportionOptions.Keep", VText.KeepProportionOptions.Keep);
 
 }
 
@@ -89,9 +89,9 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// Display names are given by position, with null wherever no name is provided. Keep the
         /// order of the arguments when adding a name.
         /// </summary>
-        [Evvavo.VariableAttribute("text color", "мәтін түсі", null, null, null, null, null, null, "文字顏色", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "텍스트 색상", null, null, null, null, null, null, "цвет текста", null, null, null, null, null, null, null, null, null, null, null)]
-        [Evvavo.IgnoreLogicEditorGetterAttribute]
-        [Evvavo.SourceTypeContainerAttribute(typeof(global::UnityEngine.Color))]
+        [Varwin.Public.VariableAttribute("text color", "мәтін түсі", null, null, null, null, null, null, "文字顏色", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "텍스트 색상", null, null, null, null, null, null, "цвет текста", null, null, null, null, null, null, null, null, null, null, null)]
+        [Varwin.Public.IgnoreLogicEditorGetterAttribute]
+        [Varwin.Public.SourceTypeContainerAttribute(typeof(global::UnityEngine.Color))]
         public object TextColor
         {
             get
@@ -101,7 +101,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 return DebugUtils.ExecuteFunctionWithTryCatch(() =>
                 {
                     return VText_be1a1446.TextColor;
-                }, EvvavoObjectDescriptor.gameObject);
+                }, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -120,7 +120,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     DebugUtils.ExecuteActionWithTryCatch(() =>
                     {
                         (VText_be1a1446).TextColor = (UnityEngine.Color) (dynamic) convertedValue2175;
-                    }, EvvavoObjectDescriptor.gameObject);
+                    }, VarwinObjectDescriptor.gameObject);
                 }
             }
         }
@@ -128,9 +128,9 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// This property mirrors TextColor but targets the panel background. Both setters use the
         /// same validation path, so a change to one should be applied to the other.
         /// </summary>
-        [Evvavo.VariableAttribute("panel color", "панельдің түсі", null, null, null, null, null, null, "面板顏色", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "패널 색상", null, null, null, null, null, null, "цвет панели", null, null, null, null, null, null, null, null, null, null, null)]
-        [Evvavo.SourceTypeContainerAttribute(typeof(global::UnityEngine.Color))]
-        [Evvavo.IgnoreLogicEditorGetterAttribute]
+        [Varwin.Public.VariableAttribute("panel color", "панельдің түсі", null, null, null, null, null, null, "面板顏色", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "패널 색상", null, null, null, null, null, null, "цвет панели", null, null, null, null, null, null, null, null, null, null, null)]
+        [Varwin.Public.SourceTypeContainerAttribute(typeof(global::UnityEngine.Color))]
+        [Varwin.Public.IgnoreLogicEditorGetterAttribute]
         public object PanelColor
         {
             get
@@ -138,7 +138,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 return DebugUtils.ExecuteFunctionWithTryCatch(() =>
                 {
                     return VText_be1a1446.PanelColor;
-                }, EvvavoObjectDescriptor.gameObject);
+                }, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -153,7 +153,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     DebugUtils.ExecuteActionWithTryCatch(() =>
                     {
                         (VText_be1a1446).PanelColor = (UnityEngine.Color) (dynamic) convertedValue45a1;
-                    }, EvvavoObjectDescriptor.gameObject);
+                    }, VarwinObjectDescriptor.gameObject);
                 }
             }
         }

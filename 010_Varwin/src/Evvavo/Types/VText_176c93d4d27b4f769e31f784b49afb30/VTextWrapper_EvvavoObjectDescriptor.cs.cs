@@ -1,9 +1,9 @@
 using UnityEngine;
 using System;
-using Evvavo;
-using Evvavo.Public;
+using Varwin;
+using Varwin.Public;
 
-namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
+namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 {
     public partial class VTextWrapper : Wrapper
     {
@@ -12,26 +12,26 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// declared by SourceTypeContainer and enforced in the setter.
         /// </summary>
         [Variable("vertical alignment", "тігінен туралау", null, null, null, null, null, null, "垂直對齊", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "의 수직 정렬", null, null, null, null, null, null, "вертикальное выравнивание", null, null, null, null, null, null, null, null, null, null, null)]
-        [SourceTypeContainer(typeof(Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment))]
+        [SourceTypeContainer(typeof(Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment))]
         [IgnoreLogicEditorGetter]
         public dynamic VerticalTextAlignment
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment, EvvavoObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment, VarwinObjectDescriptor.gameObject);
             }
             set
             {
                 // The value must convert to VerticalAlignment before anything is assigned. The
                 // cast below depends on this conversion having succeeded.
-                if (!Validation.ValidateAndConvert(value, typeof(Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment), out dynamic __converted_value))
+                if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment), out dynamic __converted_value))
                 {
                     UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, nameof(VerticalTextAlignment)));
                     // An invalid value is logged and dropped, so the text keeps its previous
                     // alignment.
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment = (Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment)__converted_value, EvvavoObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment = (Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         [Variable("Set top padding to", "Мәтіннің жоғарғы шегінісі", null, null, null, null, null, null, "設定上邊界", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "상단 내부여백 설정", null, null, null, null, null, null, "отступ текста сверху", null, null, null, null, null, null, null, null, null, null, null)]
@@ -42,7 +42,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetTopPadding, EvvavoObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetTopPadding, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -54,7 +54,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     return;
                 }
                 // The cast relies on ValidateAndConvert having already produced an Int32.
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetTopPadding = (System.Int32)__converted_value, EvvavoObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetTopPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         [Variable("Set bottom padding to", "мәтіннің төменгі шегінісі", null, null, null, null, null, null, "設定下邊界", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "하단 내부여백 설정", null, null, null, null, null, null, "отступ текста снизу", null, null, null, null, null, null, null, null, null, null, null)]
@@ -65,7 +65,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetBottomPadding, EvvavoObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetBottomPadding, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -76,7 +76,7 @@ namespace Evvavo.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, nameof(SetBottomPadding)));
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetBottomPadding = (System.Int32)__converted_value, EvvavoObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetBottomPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
     }

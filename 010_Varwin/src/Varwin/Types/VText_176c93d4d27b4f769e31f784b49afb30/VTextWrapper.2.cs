@@ -34,7 +34,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             // Casting to dynamic makes the ValidateAndConvert overload bind at runtime on the
             // value's actual type, which needs Microsoft.CSharp. A value that fails validation is
             // only logged: Bold keeps its old value and nothing is thrown to the calling script.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out var __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Bold")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Bold =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Bold")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Bold =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
         /// <summary>
@@ -49,7 +49,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             set 
             { 
             // Same validate-then-assign rule as Bold: a rejected value leaves Italic unchanged.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out var __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Italic")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Italic =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Italic")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Italic =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
         /// <summary>
@@ -65,7 +65,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             { 
             // Font values must convert to FontsContainer.Fonts; anything else is logged under the
             // name "Font" and the current font stays.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(FontsContainer.Fonts), out var __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Font")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Font =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(FontsContainer.Fonts), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Font")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Font =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// </summary>
         [IgnoreLogicEditorGetterAttribute]
         [VariableAttribute(new[]{ "sorting order", "суретін салу тәртібі", null, null, null, null, null, null, "排序", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "정렬 순서", null, null, null, null, null, null, "порядок отрисовки", null, null, null, null, null, null, null, null, null, null, null})]
-        [global::SourceTypeContainerAttribute(typeof(int))]
+        [SourceTypeContainerAttribute(typeof(int))]
         public object SortingOrder
         {
             get
@@ -40,7 +40,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             }
         }
         [ActionAttribute(new[]{ "set text", "мәтінді белгілеп беру", null, null, null, null, null, null, "設定文字", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "텍스트 설정", null, null, null, null, null, null, "задать текст", null, null, null, null, null, null, null, null, null, null, null})]
-        public void SetTextBlockly([global::SourceTypeContainerAttribute(typeof(string))] object value)
+        public void SetTextBlockly([SourceTypeContainerAttribute(typeof(string))] object value)
         {
             dynamic __converted_value = null;
             // As in the setter, a value that fails conversion never reaches the text, so the shown

@@ -10,7 +10,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// <summary>
         /// Размер шрифта
         /// </summary>
-        [Variable(nameRu: "Размер шрифта", nameEn: "Size font", nameKz: "Шрифт өлшемі", nameZhCn: "字型大小", nameKo: "글꼴 크기")]
+        [Variable(ru: "Размер шрифта", en: "Size font", kk: "Шрифт өлшемі", zh: "字型大小", ko: "글꼴 크기")]
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object Size
         {
@@ -40,7 +40,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// </summary>
         [VariableGroup("FontSizeOptions")]
         [ArgsFormat("font size {%}", "шриф өлшемі {%}", null, null, null, null, null, null, "字型大小{%}", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "글꼴 크기 {%}", null, null, null, null, null, null, "размер шрифта {%}")]
-        [Variable(nameRu: "максимальный", nameEn: "max", nameKz: "максималды", nameZhCn: "最大字體", nameKo: "최대")]
+        [Variable(ru: "максимальный", en: "max", kk: "максималды", zh: "最大字體", ko: "최대")]
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object SetMaxFontSize
         {
@@ -66,7 +66,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         /// </summary>
         [VariableGroup("FontSizeOptions")]
         [ArgsFormat("{%} font size", "{%} шриф өлшемі", null, null, null, null, null, null, "{%}字型大小", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "{%} 글꼴 크기", null, null, null, null, null, null, "{%} размер шрифта")]
-        [Variable(nameRu: "минимальный", nameEn: "min", nameKz: "минималды", nameZhCn: "最小字體", nameKo: "최소")]
+        [Variable(ru: "минимальный", en: "min", kk: "минималды", zh: "最小字體", ko: "최소")]
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object SetMinFontSize
         {
