@@ -1,9 +1,9 @@
 // Stand-in for the network library (Unity.Netcode) that does its work in one process. The host
 // builds an object twice, spawns one copy as the server's (Spawn) and the other as a client's copy
 // of it (SpawnAsClientOf), which receives the server's current values; OnNetworkSpawn runs on
-// both, IsServer is true only on the server's. At
-// the end of each frame (the network tick) every server-side NetworkVariable whose value changed is
-// sent to the client copy, where OnValueChanged fires.
+// both, IsServer is true only on the server's. At the end of each frame (the network tick) every
+// server-side NetworkVariable whose value changed is sent to the client copy, where OnValueChanged
+// fires.
 using System;
 using System.Collections.Generic;
 using System.Linq;
