@@ -42,11 +42,7 @@ namespace Varwin.PlatformAdapter
             }
 
             GrabbedObject = target;
-            foreach (var aware in target.GetComponents<IGrabStartAware>())
-            {
-                aware.OnGrabStart(new GrabingContext());
-            }
-
+            Notify<IGrabStartAware>(target, aware => aware.OnGrabStart(new GrabingContext()));
             return true;
         }
 
@@ -54,10 +50,7 @@ namespace Varwin.PlatformAdapter
         {
             var released = GrabbedObject;
             GrabbedObject = null;
-            foreach (var aware in released.GetComponents<IGrabEndAware>())
-            {
-                aware.OnGrabEnd();
-            }
+            Notify<IGrabEndAware>(released, aware => aware.OnGrabEnd());
         }
 
         public bool Use(GameObject target)
@@ -68,11 +61,7 @@ namespace Varwin.PlatformAdapter
             }
 
             UsedObject = target;
-            foreach (var aware in target.GetComponents<IUseStartAware>())
-            {
-                aware.OnUseStart(new UsingContext());
-            }
-
+            Notify<IUseStartAware>(target, aware => aware.OnUseStart(new UsingContext()));
             return true;
         }
 
@@ -80,10 +69,7 @@ namespace Varwin.PlatformAdapter
         {
             var used = UsedObject;
             UsedObject = null;
-            foreach (var aware in used.GetComponents<IUseEndAware>())
-            {
-                aware.OnUseEnd();
-            }
+            Notify<IUseEndAware>(used, aware => aware.OnUseEnd());
         }
 
         public void Connect() => InputAdapter.RaiseConnection(Side, true);
@@ -93,6 +79,14 @@ namespace Varwin.PlatformAdapter
         public void Vibrate(float strength, float duration)
         {
             Pulses.Add(new HapticPulse { Strength = strength, Duration = duration, Time = UnityEngine.Time.time });
+        }
+
+        private static void Notify<T>(GameObject target, Action<T> call)
+        {
+            foreach (var aware in target.GetComponents<T>())
+            {
+                call(aware);
+            }
         }
     }
 
