@@ -10,9 +10,6 @@ namespace UnityEngine
     public enum LogType
     {
         Error,
-        Assert,
-        Warning,
-        Log,
         Exception
     }
 
@@ -31,8 +28,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Application.Log(message, LogType.Log);
-        public static void LogWarning(object message) => Application.Log(message, LogType.Warning);
         public static void LogError(object message) => Application.Log(message, LogType.Error);
         public static void LogException(Exception exception) => Application.Log(exception, LogType.Exception);
     }

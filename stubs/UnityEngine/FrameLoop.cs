@@ -13,7 +13,6 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; } = FrameLoop.DefaultDeltaTime;
-        public static float fixedDeltaTime => deltaTime;
         public static int frameCount { get; internal set; }
     }
 

@@ -18,18 +18,6 @@ namespace UnityEngine
 
         public static implicit operator bool(Object obj) => obj is not null && !obj.Destroyed;
 
-        public static void Destroy(Object obj)
-        {
-            if (obj is GameObject gameObject)
-            {
-                gameObject.Destroy();
-            }
-            else if (obj is Component component)
-            {
-                component.gameObject.RemoveComponent(component);
-            }
-        }
-
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             return GameObject.All.Where(x => x.activeInHierarchy).SelectMany(x => x.Components).OfType<T>().ToArray();
@@ -124,18 +112,6 @@ namespace UnityEngine
             return Components.Concat(transform.Children.SelectMany(x => x.gameObject.HierarchyComponents())).ToList();
         }
 
-        internal void RemoveComponent(Component component)
-        {
-            if (activeInHierarchy)
-            {
-                component.OnActiveChanged(false);
-            }
-
-            component.Send("OnDestroy");
-            component.Destroyed = true;
-            Components.Remove(component);
-        }
-
         internal void Destroy()
         {
             foreach (var child in transform.Children.ToList())
@@ -216,8 +192,6 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled => _enabled && gameObject.activeInHierarchy;
 
         internal override void OnActiveChanged(bool active)
         {

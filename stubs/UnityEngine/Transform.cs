@@ -12,7 +12,6 @@ namespace UnityEngine
         public Quaternion localRotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = Vector3.one;
         public Transform parent { get; private set; }
-        public int childCount => Children.Count;
 
         public Transform GetChild(int index) => Children[index];
 
