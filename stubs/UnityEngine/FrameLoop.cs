@@ -21,7 +21,6 @@ namespace UnityEngine
         public const float DefaultDeltaTime = 1f / 60;
 
         private static readonly List<Coroutine> Coroutines = new List<Coroutine>();
-        private static bool _inEndOfFrame;
 
         public static event Action FrameEnded;
 
@@ -47,9 +46,9 @@ namespace UnityEngine
             }
 
             Step(false);
-            _inEndOfFrame = true;
+            InEndOfFrame = true;
             Step(true);
-            _inEndOfFrame = false;
+            InEndOfFrame = false;
             FrameEnded?.Invoke();
         }
 
@@ -84,7 +83,7 @@ namespace UnityEngine
 
         private static List<MonoBehaviour> ActiveBehaviours()
         {
-            return GameObject.All.Where(x => x.activeInHierarchy).SelectMany(x => x.Components).OfType<MonoBehaviour>().Where(x => x.enabled).ToList();
+            return Object.FindObjectsOfType<MonoBehaviour>().Where(x => x.enabled).ToList();
         }
 
         private static void Step(bool endOfFrame)
@@ -102,7 +101,7 @@ namespace UnityEngine
             }
         }
 
-        internal static bool InEndOfFrame => _inEndOfFrame;
+        internal static bool InEndOfFrame { get; private set; }
     }
 
     public class Coroutine

@@ -40,7 +40,6 @@ namespace UnityEngine
         }
 
         public Transform transform => (Transform)Components[0];
-        public GameObject gameObject => this;
         public bool activeSelf { get; private set; }
         public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
