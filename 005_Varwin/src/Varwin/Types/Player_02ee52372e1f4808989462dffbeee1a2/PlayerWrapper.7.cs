@@ -56,9 +56,9 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		/// aligned across attributes, because each null marks a language with no translation.
 		/// </summary>
 		[LogicGroupAttribute("Interactivity", "Интерактивтілік", null, null, null, null, null, null, "互動性", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "상호작용", null, null, null, null, null, null, "Интерактивность", null, null, null, null, null, null, null, null, null, null, null)]
-		[VariableAttribute("hand collider radius", null, null, null, null, null, null, "手部的碰撞器半徑", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "손 콜라이더 반지름", null, null, null, null, null, null, "радиус коллайдера рук", null, null, null, null, null, null, null, null, null, null, null)]
+		[VariableAttribute("hand collider radius", null, null, null, null, null, null, null, "手部的碰撞器半徑", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "손 콜라이더 반지름", null, null, null, null, null, null, "радиус коллайдера рук", null, null, null, null, null, null, null, null, null, null, null)]
 		[Obsolete]
-		[ArgsFormatAttribute("{%} sm", null, null, null, null, null, null, "{%} cm", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "{%} cm", null, null, null, null, null, null, "{%} см", null, null, null, null, null, null, null, null, null, null, null)]
+		[ArgsFormatAttribute("{%} sm", null, null, null, null, null, null, null, "{%} cm", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "{%} cm", null, null, null, null, null, null, "{%} см", null, null, null, null, null, null, null, null, null, null, null)]
 		[SourceTypeContainerAttribute(typeof(float))]
 		public dynamic HandsController_1_SetRadius
 		{
