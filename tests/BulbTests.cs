@@ -50,6 +50,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientThatJoinsLaterStartsWithTheServersColourAndState()
+        {
+            var client = JoinLate(Prefabs.Bulb, server =>
+            {
+                var bulb = new TutorialBulbWrapper(server);
+                bulb.SetColor = Color.blue;
+                Prefabs.RunBlock(server, bulb.SetStateOff());
+            }).Client;
+
+            var clientBulb = new TutorialBulbWrapper(client);
+            Assert.False(clientBulb.IsOn());
+            Assert.Equal(Color.blue, clientBulb.SetColor);
+            Assert.False(LightOf(clientBulb).enabled);
+        }
+
+        [Fact]
         public void AColourThatDoesNotConvertIsLoggedAndLeavesTheColour()
         {
             var bulb = new TutorialBulbWrapper(Prefabs.Bulb());

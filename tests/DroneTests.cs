@@ -79,6 +79,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientThatJoinsLaterStartsWithTheServersValues()
+        {
+            var client = JoinLate(Prefabs.Drone, server =>
+            {
+                for (var i = 0; i < Variables.Length; i++)
+                {
+                    Set(Wrap(server), Variables[i], i + 1);
+                }
+            }).Client;
+
+            for (var i = 0; i < Variables.Length; i++)
+            {
+                Assert.Equal(i + 1, Get(Wrap(client), Variables[i]));
+            }
+        }
+
+        [Fact]
         public void AValueThatIsNoNumberIsLoggedAndLeavesTheDroneAsItWas()
         {
             var drone = Wrap(Prefabs.Drone());

@@ -74,5 +74,17 @@ namespace Tests
             Assert.Equal(0.1f, clientJoystick.AxisX, 3);
             Assert.True(clientJoystick.GreenButtonPressedValue);
         }
+
+        [Fact]
+        public void AClientThatJoinsLaterStartsWithTheServersButtons()
+        {
+            var client = JoinLate(Prefabs.Joystick, server =>
+            {
+                FrameLoop.Tick();
+                InputAdapter.Right.Use(Part(server, 3));
+            }).Client;
+
+            Assert.Equal(new[] { false, false, true, false }, Buttons(client.GetComponent<SKJoystick>()));
+        }
     }
 }

@@ -125,6 +125,14 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientThatJoinsLaterStartsWithTheServersText()
+        {
+            var client = JoinLate(Prefabs.TextPanel, server => new VTextWrapper(server).SetTextBlockly("Joined late")).Client;
+
+            Assert.Equal("Joined late", new VTextWrapper(client).GetTextBlockly());
+        }
+
+        [Fact]
         public void ValuesThatDoNotConvertAreLoggedAndChangeNothing()
         {
             _panel.Size = "big";

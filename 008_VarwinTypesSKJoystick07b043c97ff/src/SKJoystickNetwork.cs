@@ -45,6 +45,13 @@ namespace Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c
             GreenButtonPressedValue.OnValueChanged += OnGreenButtonPressedChanged;
 
             BlueButtonPressedValue.OnValueChanged += OnBlueButtonPressedChanged;
+
+            _joystick.AxisX = AxisX.Value;
+            _joystick.AxisY = AxisY.Value;
+            _joystick.RedButtonPressedValue = RedButtonPressedValue.Value;
+            _joystick.YellowButtonPressedValue = YellowButtonPressedValue.Value;
+            _joystick.GreenButtonPressedValue = GreenButtonPressedValue.Value;
+            _joystick.BlueButtonPressedValue = BlueButtonPressedValue.Value;
         }
 
         public override void OnDestroy()

@@ -18,8 +18,9 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
         {
             _tutorialBulb = GetComponent<TutorialBulb>();
 
-            // The server owns both values and pushes them; clients only listen, so changes a
-            // client makes locally are overwritten on the next server update.
+            // The server owns both values and pushes them; clients take the current values at
+            // spawn and then listen, so changes a client makes locally are overwritten on the next
+            // server update.
             if (IsServer)
             {
                 BumpColor.Value = _tutorialBulb.SetColor;
@@ -29,6 +30,8 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
             {
                 BumpColor.OnValueChanged += OnSetColorChanged;
                 State.OnValueChanged += OnStateChanged;
+                _tutorialBulb.SetColor = BumpColor.Value;
+                _tutorialBulb.State = State.Value;
             }
         }
         

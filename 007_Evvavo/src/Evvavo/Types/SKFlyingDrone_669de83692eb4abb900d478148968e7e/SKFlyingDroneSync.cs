@@ -40,6 +40,14 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                 Rotation.OnValueChanged += OnRotationChanged;
                 MovementSpeed.OnValueChanged += OnMovementSpeedChanged;
                 RotationSpeed.OnValueChanged += OnRotationSpeedChanged;
+
+                // Клиент, подключившийся позже, сразу получает текущие значения сервера
+                _flyingDrone.RightLeft = RightLeft.Value;
+                _flyingDrone.ForwardBackward = ForwardBackward.Value;
+                _flyingDrone.UpDown = UpDown.Value;
+                _flyingDrone.Rotation = Rotation.Value;
+                _flyingDrone.MovementSpeed = MovementSpeed.Value;
+                _flyingDrone.RotationSpeed = RotationSpeed.Value;
             }
         }
         

@@ -7,7 +7,8 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 {
     /// <summary>
     /// The panel's sync: the server copies its VText's values into the network variables at spawn
-    /// and whenever they change; clients write the values they receive into their VText.
+    /// and whenever they change; clients write the current values at spawn, then the values they
+    /// receive, into their VText.
     /// </summary>
     public class NetworkVText : NetworkBehaviour
     {
@@ -83,6 +84,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 
             NetworkVariable<T>.OnValueChangedDelegate onChanged = (previous, current) => write(current);
             variable.OnValueChanged += onChanged;
+            write(variable.Value);
             _clientUnsubscribes.Add(() => variable.OnValueChanged -= onChanged);
         }
     }
