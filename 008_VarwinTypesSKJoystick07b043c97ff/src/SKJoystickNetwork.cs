@@ -56,6 +56,8 @@ namespace Varwin.Types.SKJoystick_07b043c97fff4fc7be6cb32c6feed11c
 
         public override void OnDestroy()
         {
+            base.OnDestroy();
+
             if (IsServer)
             {
                 return;

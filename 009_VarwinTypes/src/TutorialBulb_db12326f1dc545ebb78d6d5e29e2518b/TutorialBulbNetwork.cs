@@ -37,6 +37,8 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
         
         public override void OnDestroy()
         {
+            base.OnDestroy();
+
             // Mirrors the spawn branch: only clients subscribed, so only they unsubscribe.
             if (IsServer) return;
 

@@ -118,6 +118,8 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         
         public override void OnDestroy()
         {
+            base.OnDestroy();
+
             // Отписываемся от событий для клиентов
             if (IsServer == false)
             {

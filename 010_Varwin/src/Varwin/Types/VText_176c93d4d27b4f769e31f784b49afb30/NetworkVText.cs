@@ -62,6 +62,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 
         public override void OnDestroy()
         {
+            base.OnDestroy();
             _clientUnsubscribes.ForEach(unsubscribe => unsubscribe());
         }
 
