@@ -35,10 +35,10 @@ namespace Example
             Console.WriteLine($"Photon player: {photonPlayer.NickName} ({photonPlayer.UserId})");
 
             var empty = new VEmptyObjectWrapper(VEmptyObject());
-            var model = empty.VEmptyObject_3122f1a3.Model;
+            var model = empty.VEmptyObject.Model;
             Console.WriteLine($"VEmptyObject in Edit: model shown {model.activeSelf}");
             ProjectData.GameMode = GameMode.View;
-            Console.WriteLine($"VEmptyObject in View: model shown {model.activeSelf}, collider on {empty.VEmptyObject_3122f1a3.Collider.enabled}");
+            Console.WriteLine($"VEmptyObject in View: model shown {model.activeSelf}, collider on {empty.VEmptyObject.Collider.enabled}");
 
             var coin = new SKCoinWrapper(SKCoin());
             Console.WriteLine($"SKCoin: found {coin.SKCoin_0.GetType().Name} and {coin.NonOverlayHighlighter_0.GetType().Name}");

@@ -40,21 +40,21 @@ namespace Tests
         {
             ProjectData.GameMode = GameMode.Edit;
             var inEdit = new VEmptyObjectWrapper(Prefabs.VEmptyObject());
-            Assert.True(inEdit.VEmptyObject_3122f1a3.Model.activeSelf);
+            Assert.True(inEdit.VEmptyObject.Model.activeSelf);
             Assert.NotNull(inEdit.NetworkObject_0);
 
             ProjectData.GameMode = GameMode.View;
             var inView = new VEmptyObjectWrapper(Prefabs.VEmptyObject());
-            Assert.False(inView.VEmptyObject_3122f1a3.Model.activeSelf);
-            Assert.False(inEdit.VEmptyObject_3122f1a3.Collider.enabled);
+            Assert.False(inView.VEmptyObject.Model.activeSelf);
+            Assert.False(inEdit.VEmptyObject.Collider.enabled);
 
             ProjectData.GameMode = GameMode.Edit;
-            Assert.True(inView.VEmptyObject_3122f1a3.Model.activeSelf);
-            Assert.True(inView.VEmptyObject_3122f1a3.Collider.enabled);
+            Assert.True(inView.VEmptyObject.Model.activeSelf);
+            Assert.True(inView.VEmptyObject.Collider.enabled);
 
             ProjectData.GameMode = GameMode.Preview;
-            Assert.False(inEdit.VEmptyObject_3122f1a3.Model.activeSelf);
-            Assert.False(inEdit.VEmptyObject_3122f1a3.Collider.enabled);
+            Assert.False(inEdit.VEmptyObject.Model.activeSelf);
+            Assert.False(inEdit.VEmptyObject.Collider.enabled);
         }
 
         [Fact]

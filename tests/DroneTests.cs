@@ -30,7 +30,7 @@ namespace Tests
             for (var i = 0; i < Variables.Length; i++)
             {
                 Assert.Equal(i + 1, Get(drone, Variables[i]));
-                Assert.Equal(i + 1, Get(drone.SKFlyingDrone_1aab3667, Variables[i]));
+                Assert.Equal(i + 1, Get(drone.SKFlyingDrone, Variables[i]));
             }
         }
 
@@ -38,7 +38,7 @@ namespace Tests
         public void TheDroneFliesByItsControlsAndSpeeds()
         {
             var drone = Wrap(Prefabs.Drone());
-            var transform = drone.SKFlyingDrone_1aab3667.transform;
+            var transform = drone.SKFlyingDrone.transform;
             drone.MovementSpeed = 2;
             drone.ForwardBackward = 1;
             FrameLoop.Tick(60);
@@ -102,7 +102,7 @@ namespace Tests
             drone.UpDown = 0.5f;
             drone.UpDown = "up";
 
-            Assert.Equal(0.5f, drone.SKFlyingDrone_1aab3667.UpDown);
+            Assert.Equal(0.5f, drone.SKFlyingDrone.UpDown);
             Assert.Contains("\"UpDown\" of object \"SKFlyingDrone\" can't take the value \"up\"", Assert.Single(Errors));
         }
     }

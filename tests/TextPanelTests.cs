@@ -78,10 +78,10 @@ namespace Tests
             _panel.TextColor = Color.red;
             _panel.PanelColor = Color.black;
             _panel.SortingOrder = 5;
-            Assert.Equal((Color.red, Color.black, 5), (Text.color, _panel.Image_0.color, _panel.VText_be1a1446.GetComponent<Canvas>().sortingOrder));
+            Assert.Equal((Color.red, Color.black, 5), (Text.color, _panel.Image_0.color, _panel.VText.GetComponent<Canvas>().sortingOrder));
             Assert.Equal((Color.red, Color.black, 5), ((Color)_panel.TextColor, (Color)_panel.PanelColor, (int)_panel.SortingOrder));
 
-            _panel.VText_be1a1446.transform.localScale = new Vector3(2, 1, 1);
+            _panel.VText.transform.localScale = new Vector3(2, 1, 1);
             FrameLoop.Tick();
             AssertNear(new Vector3(1, 1, 1), Text.transform.lossyScale);
             _panel.KeepTextProportions = VText.KeepProportionOptions.Save;

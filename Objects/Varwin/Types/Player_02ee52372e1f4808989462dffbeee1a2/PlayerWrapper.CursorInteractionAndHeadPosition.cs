@@ -27,7 +27,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 			// Values that fail validation against SwitchStateTypes are only logged and the
 			// assignment is skipped, so the player's cursor state stays as it was. The cast inside
 			// the lambda relies on ValidateAndConvert having produced a SwitchStateTypes value.
-			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes), out var ConvertedValueFromValidateAndConvert)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "CursorIsVisible")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player _Player_a24c6dbd = Player_a24c6dbd; _Player_a24c6dbd.CursorIsVisible = (Player.SwitchStateTypes) ConvertedValueFromValidateAndConvert; }, this.VarwinObjectDescriptor.gameObject); } }
+			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.SwitchStateTypes), out var convertedValue)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "CursorIsVisible")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Player.CursorIsVisible = (Player.SwitchStateTypes) convertedValue; }, this.VarwinObjectDescriptor.gameObject); } }
 		}
 
 		/// <summary>
@@ -43,7 +43,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 			// value leaves mouse look unchanged. Exceptions thrown by the player setter are caught
 			// and reported against this object's game object instead of propagating into the
 			// logic.
-			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates), out var ConvertedValueFromValidateAndConvert)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "IsMouseLookEnabled")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player _Player_a24c6dbd = Player_a24c6dbd; _Player_a24c6dbd.IsMouseLookEnabled = (Player.AllowedStates) ConvertedValueFromValidateAndConvert; }, this.VarwinObjectDescriptor.gameObject); } }
+			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates), out var convertedValue)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "IsMouseLookEnabled")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Player.IsMouseLookEnabled = (Player.AllowedStates) convertedValue; }, this.VarwinObjectDescriptor.gameObject); } }
 		}
 
 		/// <summary>
@@ -58,7 +58,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 			// Validation and the cast both use AllowedStates, so changing the type in the
 			// SourceTypeContainer attribute without changing it here would make valid editor
 			// values fail validation.
-			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates), out var ConvertedValueFromValidateAndConvert)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "ObjectInteraction")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player _Player_a24c6dbd = Player_a24c6dbd; _Player_a24c6dbd.ObjectInteraction = (Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates) ConvertedValueFromValidateAndConvert; }, this.VarwinObjectDescriptor.gameObject); } }
+			set { if (!Validation.ValidateAndConvert(value, typeof(Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates), out var convertedValue)) { Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "ObjectInteraction")); return; } else { DebugUtils.ExecuteActionWithTryCatch(() => { Player.ObjectInteraction = (Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.AllowedStates) convertedValue; }, this.VarwinObjectDescriptor.gameObject); } }
 		}
 
 		/// <summary>
@@ -70,7 +70,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		[Variable("head position", "бастың орналасуы", null, null, null, null, null, null, "頭部位置", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "의 머리 위치", null, null, null, null, null, null, "положение головы")]
 		[SourceTypeContainer(typeof(UnityEngine.Vector3))]
 		public object HeadPosition
-		{ 			get { return DebugUtils.ExecuteFunctionWithTryCatch(() => { return Player_a24c6dbd.HeadPosition; }, this.VarwinObjectDescriptor.gameObject); } 		}
+		{ 			get { return DebugUtils.ExecuteFunctionWithTryCatch(() => { return Player.HeadPosition; }, this.VarwinObjectDescriptor.gameObject); } 		}
 
 	}
 }

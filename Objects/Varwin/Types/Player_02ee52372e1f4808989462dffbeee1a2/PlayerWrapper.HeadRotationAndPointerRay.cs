@@ -26,7 +26,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             // The head rotation is read through the try/catch helper, so a failure while reading
             // is reported against this object's game object instead of reaching the editor's logic
             // blocks.
-            get => DebugUtils.ExecuteFunctionWithTryCatch(() => Player_a24c6dbd.HeadRotation, VarwinObjectDescriptor.gameObject);
+            get => DebugUtils.ExecuteFunctionWithTryCatch(() => Player.HeadRotation, VarwinObjectDescriptor.gameObject);
         }
 
         [SourceTypeContainer(typeof(float))]

@@ -30,9 +30,9 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         public bool CheckHoldAnyObject()
         {
             // The call runs through ExecuteFunctionWithTryCatch with this object's game object, so
-            // a failure inside Player_a24c6dbd is reported against this object instead of escaping
+            // a failure inside Player is reported against this object instead of escaping
             // into the visual script.
-            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player_a24c6dbd.CheckHoldAnyObject(), VarwinObjectDescriptor.gameObject);
+            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player.CheckHoldAnyObject(), VarwinObjectDescriptor.gameObject);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             	// logging, so the script sees "not holding" rather than an exception.
             	return default;
             }
-            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player_a24c6dbd.CheckObjectInAnyHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
+            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player.CheckObjectInAnyHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
         }
 
         [Checker("is holding in left hand", "сол қолында ұстап тұр",
@@ -99,7 +99,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             	Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInLeftHand", 0));
             	return default;
             }
-            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player_a24c6dbd.CheckObjectInLeftHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
+            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player.CheckObjectInLeftHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
         }
 
         [Checker("is holding in right hand", "оң қолында ұстап тұр",
@@ -127,7 +127,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             	Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, otherObject, "CheckObjectInRightHand", 0));
             	return default;
             }
-            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player_a24c6dbd.CheckObjectInRightHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
+            return DebugUtils.ExecuteFunctionWithTryCatch(() => Player.CheckObjectInRightHand((Wrapper) __converted_otherObject), VarwinObjectDescriptor.gameObject);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                 // The getter is marked IgnoreLogicEditorGetter, so the visual editor offers only
                 // the setter; the boxed float still serves other code. Exceptions from the player
                 // are logged against this object's GameObject instead of propagating.
-                get => DebugUtils.ExecuteFunctionWithTryCatch(() => (float)Player_a24c6dbd.JumpHeight, VarwinObjectDescriptor.gameObject);
+                get => DebugUtils.ExecuteFunctionWithTryCatch(() => Player.JumpHeight, VarwinObjectDescriptor.gameObject);
             
                 set
                 {
@@ -62,7 +62,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                     }
                     // The cast is sound only because ValidateAndConvert was asked for
                     // typeof(float); keep the two types in step if the source type changes.
-                    DebugUtils.ExecuteActionWithTryCatch(() => Player_a24c6dbd.JumpHeight = (float)converted, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => Player.JumpHeight = (float)converted, VarwinObjectDescriptor.gameObject);
                 }
             }
         
@@ -96,7 +96,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             {
                 // Read-only access for code; IgnoreLogicEditorGetter hides this getter from the
                 // editor, leaving only the setter as a block.
-                get => DebugUtils.ExecuteFunctionWithTryCatch(() => (float)Player_a24c6dbd.PlayerNormalHeight, VarwinObjectDescriptor.gameObject);
+                get => DebugUtils.ExecuteFunctionWithTryCatch(() => Player.PlayerNormalHeight, VarwinObjectDescriptor.gameObject);
             
                 set
                 {
@@ -109,7 +109,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                     }
                     // Failures inside the player's setter are logged with this GameObject as
                     // context rather than thrown into the calling logic.
-                    DebugUtils.ExecuteActionWithTryCatch(() => Player_a24c6dbd.PlayerNormalHeight = (float)converted, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => Player.PlayerNormalHeight = (float)converted, VarwinObjectDescriptor.gameObject);
                 }
             }
         
@@ -153,7 +153,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                         // gravity setting.
                         return;
                     }
-                    DebugUtils.ExecuteActionWithTryCatch(() => Player_a24c6dbd.GravitySetter = (Player.Gravity)converted, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => Player.GravitySetter = (Player.Gravity)converted, VarwinObjectDescriptor.gameObject);
                 }
             }
     }

@@ -27,19 +27,19 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         {
             // Arguments arrive as dynamic from the logic editor, so each is checked and converted
             // before the typed call; on failure the coroutine ends and the player does not move.
-            if (!Validation.ValidateAndConvert(targetWrapper, typeof(Wrapper), out dynamic targetWrapper__loc0__)) {
+            if (!Validation.ValidateAndConvert(targetWrapper, typeof(Wrapper), out dynamic convertedTargetWrapper)) {
                 // The trailing index is the parameter's position, 0 for the target and 1 for the
                 // speed, and it selects which argument the localized error names.
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, targetWrapper, "MoveToObjectWithSpeed", 0));
                 yield break;
             }
-            if (!Validation.ValidateAndConvert(speed, typeof(float), out dynamic speed__loc0__)) {
+            if (!Validation.ValidateAndConvert(speed, typeof(float), out dynamic convertedSpeed)) {
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, speed, "MoveToObjectWithSpeed", 1));
                 yield break;
             }
             // Exceptions thrown inside the player coroutine are caught and reported against this
             // object's game object instead of stopping the calling logic.
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.MoveToObjectWithSpeed((Wrapper)targetWrapper__loc0__, (float)speed__loc0__), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(Player.MoveToObjectWithSpeed((Wrapper)convertedTargetWrapper, (float)convertedSpeed), VarwinObjectDescriptor.gameObject);
         }
         #endregion
 
@@ -56,11 +56,11 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         public IEnumerator Rotate([SourceTypeContainer(typeof(float))] dynamic angle)
         {
             // A non-float angle logs an error and ends the coroutine without turning.
-            if (!Validation.ValidateAndConvert(angle, typeof(float), out dynamic angle__loc0__)) {
+            if (!Validation.ValidateAndConvert(angle, typeof(float), out dynamic convertedAngle)) {
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, angle, "Rotate", 0));
                 yield break;
             }
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.Rotate((float)angle__loc0__), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(Player.Rotate((float)convertedAngle), VarwinObjectDescriptor.gameObject);
         }
         #endregion
     }

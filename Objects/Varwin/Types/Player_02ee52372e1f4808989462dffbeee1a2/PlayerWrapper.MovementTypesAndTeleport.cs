@@ -31,7 +31,7 @@ public partial class PlayerWrapper : Wrapper
         // Exceptions from the player call are caught and reported against this object's game
         // object, so one failing block does not stop the rest of the script.
         DebugUtils.ExecuteActionWithTryCatch(() => {
-            Player_a24c6dbd.AllowMovementType((Player.MovementType)__converted_type);
+            Player.AllowMovementType((Player.MovementType)__converted_type);
         }, VarwinObjectDescriptor.gameObject);
     }
 
@@ -51,7 +51,7 @@ public partial class PlayerWrapper : Wrapper
             return;
         }
         DebugUtils.ExecuteActionWithTryCatch(() => {
-            Player_a24c6dbd.ProhibitMovementType((Player.MovementType)__converted_type);
+            Player.ProhibitMovementType((Player.MovementType)__converted_type);
         }, VarwinObjectDescriptor.gameObject);
     }
 
@@ -64,7 +64,7 @@ public partial class PlayerWrapper : Wrapper
     [Action("return to the starting position", "бастапқы позицияға қайтару", null, null, null, null, null, null, "返回初始位置", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "을(를) 시작 위치로 돌려보냄", null, null, null, null, null, null, "вернуть в начальную позицию", null, null, null, null, null, null, null, null, null, null, null)]
     public void TeleportToStartPosition() {
         DebugUtils.ExecuteActionWithTryCatch(() => {
-            Player_a24c6dbd.TeleportToStartPosition();
+            Player.TeleportToStartPosition();
         }, VarwinObjectDescriptor.gameObject);
     }
 
@@ -82,7 +82,7 @@ public partial class PlayerWrapper : Wrapper
         }
         DebugUtils.ExecuteActionWithTryCatch(() => {
             // The cast is safe to apply because the conversion above succeeded for Wrapper.
-            Player_a24c6dbd.TeleportToObject((Wrapper)__converted_targetObj);
+            Player.TeleportToObject((Wrapper)__converted_targetObj);
         }, VarwinObjectDescriptor.gameObject);
     }
 

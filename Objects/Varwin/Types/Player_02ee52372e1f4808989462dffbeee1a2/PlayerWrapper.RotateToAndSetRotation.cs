@@ -47,7 +47,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             // object's game object instead of reaching the logic that called the block.
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-            Player_a24c6dbd.RotateTo((Player.RotationTypes)_rotationTapes, (Wrapper)_target);return;
+            Player.RotateTo((Player.RotationTypes)_rotationTapes, (Wrapper)_target);return;
             }, VarwinObjectDescriptor.gameObject);
         }
  
@@ -63,7 +63,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             }
             // The wrapper yields the player's own coroutine through the catching helper, so the
             // turn spreads over frames and this block finishes only when that coroutine ends.
-            yield return DebugUtils.StartCoroutineWithTryCatch(Player_a24c6dbd.SetRotation((global::UnityEngine.Vector3)_targetAngle), VarwinObjectDescriptor.gameObject);
+            yield return DebugUtils.StartCoroutineWithTryCatch(Player.SetRotation((global::UnityEngine.Vector3)_targetAngle), VarwinObjectDescriptor.gameObject);
         }
     }
 }

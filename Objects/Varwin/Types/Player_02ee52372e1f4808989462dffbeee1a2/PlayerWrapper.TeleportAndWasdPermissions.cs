@@ -22,7 +22,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 				}
 				// Wrapped so an exception thrown by the player is caught and attributed to this
 				// object's gameObject instead of escaping into the calling script.
-				DebugUtils.ExecuteActionWithTryCatch(() => {Player_a24c6dbd.IsTeleportationAllowed = __converted_value;}, VarwinObjectDescriptor.gameObject);
+				DebugUtils.ExecuteActionWithTryCatch(() => {Player.IsTeleportationAllowed = __converted_value;}, VarwinObjectDescriptor.gameObject);
 			}
 		}
 		/// <summary>
@@ -43,7 +43,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 				);
 				return;
 				}
-				DebugUtils.ExecuteActionWithTryCatch(() => {Player_a24c6dbd.IsArcIsHiddenOnDisabledTeleport = __converted_value;}, VarwinObjectDescriptor.gameObject);
+				DebugUtils.ExecuteActionWithTryCatch(() => {Player.IsArcIsHiddenOnDisabledTeleport = __converted_value;}, VarwinObjectDescriptor.gameObject);
 			}
 		}
 		[Variable("moving via WASD buttons in Desktop-play mode is", kk:"WASD пернелерінің көмегімен Desktop режимінде орын ауыстыру", zh:"允許以WASD按鍵在桌面版播放模式移動", ko:"이(가) 데스크톱 플레이 모드에서 WASD 버튼을 사용해서 이동가능 여부", ru:"перемещение с помощью клавиш WASD в режиме Desktop")]
@@ -59,7 +59,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 				);
 				return;
 				}
-				DebugUtils.ExecuteActionWithTryCatch(() => {Player_a24c6dbd.IsWasdMovementAllowed = __converted_value;}, VarwinObjectDescriptor.gameObject);
+				DebugUtils.ExecuteActionWithTryCatch(() => {Player.IsWasdMovementAllowed = __converted_value;}, VarwinObjectDescriptor.gameObject);
 			}
 		}
     }

@@ -40,7 +40,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             
             // The call runs inside ExecuteActionWithTryCatch, so an exception it throws is caught
             // there with this object's game object passed along.
-            ExecuteActionWithTryCatch(() => Player_a24c6dbd.TeleportToVector(
+            ExecuteActionWithTryCatch(() => Player.TeleportToVector(
                  (UnityEngine.Vector3) proxy_targetVector
             ), VarwinObjectDescriptor.gameObject);
         }
@@ -69,10 +69,10 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                 yield break;
             }
             
-            // The coroutine returned by Player_a24c6dbd is run through StartCoroutineWithTryCatch
+            // The coroutine returned by Player is run through StartCoroutineWithTryCatch
             // and yielded, so this block waits until the move ends, and an exception inside it is
             // caught with this object's game object passed along.
-            yield return StartCoroutineWithTryCatch(Player_a24c6dbd.MoveToPointWithSpeed(
+            yield return StartCoroutineWithTryCatch(Player.MoveToPointWithSpeed(
                  (UnityEngine.Vector3) proxy_target,
                  (System.Single) proxy_speed
             ), VarwinObjectDescriptor.gameObject);

@@ -17,7 +17,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
     public partial class PlayerWrapper : Wrapper
     {
         public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
-        public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player Player_a24c6dbd;
+        public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player Player;
         public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.PointerSettings BeamSettings;
         public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.HandsController Hands;
         public readonly Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.HandCollider HandCollider_0;
@@ -35,7 +35,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
             // Takes the first VarwinObject found under the descriptor, inactive children included,
             // and casts it to Player. Any other VarwinObject found first makes this cast throw.
-            Player_a24c6dbd = (Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player)VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+            Player = (Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player)VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
             // Each part is found by its registered component name, not by type. A missing name
             // gives null through the ?. operator rather than throwing, and a component of the
             // wrong type makes the cast throw.
@@ -90,7 +90,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             {
                 // The getter is wrapped the same way as the setter so a failing read is reported
                 // against this game object rather than thrown to the script.
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(new System.Func<float>(() => { return Player_a24c6dbd.WalkingSpeed; }), VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(new System.Func<float>(() => { return Player.WalkingSpeed; }), VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -106,7 +106,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                     // against this object's game object instead of reaching the caller.
                     DebugUtils.ExecuteActionWithTryCatch(new System.Action(() =>
                     {
-                        (Player_a24c6dbd).WalkingSpeed = __converted_value;
+                        Player.WalkingSpeed = __converted_value;
                     }), VarwinObjectDescriptor.gameObject);
                 }
                 else
@@ -126,7 +126,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(new System.Func<float>(() => { return Player_a24c6dbd.SprintSpeed; }), VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(new System.Func<float>(() => { return Player.SprintSpeed; }), VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -137,7 +137,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                 {
                     DebugUtils.ExecuteActionWithTryCatch(new System.Action(() =>
                     {
-                        (Player_a24c6dbd).SprintSpeed = __converted_value;
+                        Player.SprintSpeed = __converted_value;
                     }), VarwinObjectDescriptor.gameObject);
                 }
                 else

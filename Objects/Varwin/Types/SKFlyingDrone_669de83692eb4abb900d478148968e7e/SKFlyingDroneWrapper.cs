@@ -7,14 +7,14 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
     public class SKFlyingDroneWrapper : Wrapper
     {
         public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
-        public readonly SKFlyingDrone SKFlyingDrone_1aab3667;
+        public readonly SKFlyingDrone SKFlyingDrone;
         public readonly SKFlyingDroneSync SKFlyingDroneSync_0;
         public readonly Unity.Netcode.NetworkObject NetworkObject_0;
 
         public SKFlyingDroneWrapper(GameObject gameObject) : base(gameObject)
         {
             VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();
-            SKFlyingDrone_1aab3667 = (SKFlyingDrone)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+            SKFlyingDrone = (SKFlyingDrone)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
             SKFlyingDroneSync_0 = (SKFlyingDroneSync)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "SKFlyingDroneSync_0")?.Component;
             NetworkObject_0 = (Unity.Netcode.NetworkObject)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "NetworkObject_0")?.Component;
         }
@@ -26,7 +26,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.RightLeft, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.RightLeft, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -37,7 +37,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.RightLeft = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.RightLeft = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
 
@@ -48,7 +48,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.ForwardBackward, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.ForwardBackward, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -59,7 +59,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.ForwardBackward = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.ForwardBackward = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.UpDown, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.UpDown, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -81,7 +81,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.UpDown = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.UpDown = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
 
@@ -92,7 +92,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.Rotation, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.Rotation, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -103,7 +103,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.Rotation = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.Rotation = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
 
@@ -114,7 +114,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.MovementSpeed, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.MovementSpeed, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -125,7 +125,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.MovementSpeed = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.MovementSpeed = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
 
@@ -136,7 +136,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone_1aab3667.RotationSpeed, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch<float>(() => SKFlyingDrone.RotationSpeed, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -147,7 +147,7 @@ namespace Varwin.Types.SKFlyingDrone_669de83692eb4abb900d478148968e7e
                     return;
                 }
 
-                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone_1aab3667.RotationSpeed = (float)convertedValue, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => SKFlyingDrone.RotationSpeed = (float)convertedValue, VarwinObjectDescriptor.gameObject);
             }
         }
     }

@@ -32,12 +32,12 @@ namespace Varwin.Types.VEmptyObject_c4fb24282d184af6b794d36116457969
     {
     	public readonly VarwinObjectDescriptor VarwinObjectDescriptor;
     	public readonly NetworkObject NetworkObject_0;
-    	public readonly VEmptyObject VEmptyObject_3122f1a3; 
+    	public readonly VEmptyObject VEmptyObject; 
     
     	public VEmptyObjectWrapper(GameObject gameObject) : base(gameObject)
     	{
     		VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();
-    		VEmptyObject_3122f1a3 = (VEmptyObject)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+    		VEmptyObject = (VEmptyObject)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
     		NetworkObject_0 = (NetworkObject)VarwinObjectDescriptor.Components.FirstOrDefault(x => x.Name == "NetworkObject_0")?.Component;
     	}
     }

@@ -28,13 +28,13 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             // The Boolean comes back boxed as object because the property type is object;
             // SourceTypeContainer records the real type for the logic editor.
-            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText_be1a1446.Bold, VarwinObjectDescriptor.gameObject);
+            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText.Bold, VarwinObjectDescriptor.gameObject);
             set 
             { 
             // Casting to dynamic makes the ValidateAndConvert overload bind at runtime on the
             // value's actual type, which needs Microsoft.CSharp. A value that fails validation is
             // only logged: Bold keeps its old value and nothing is thrown to the calling script.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Bold")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Bold =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Bold")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText.Bold =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
         /// <summary>
@@ -45,11 +45,11 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [SourceTypeContainer(typeof(System.Boolean))]
         public object Italic
         {
-            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText_be1a1446.Italic, VarwinObjectDescriptor.gameObject);
+            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText.Italic, VarwinObjectDescriptor.gameObject);
             set 
             { 
             // Same validate-then-assign rule as Bold: a rejected value leaves Italic unchanged.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Italic")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Italic =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(Boolean), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Italic")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText.Italic =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
         /// <summary>
@@ -60,12 +60,12 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [SourceTypeContainer(typeof(FontsContainer.Fonts))]
         public object Font
         {
-            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText_be1a1446.Font, VarwinObjectDescriptor.gameObject);
+            get => DebugUtils.ExecuteFunctionWithTryCatch( () =>   VText.Font, VarwinObjectDescriptor.gameObject);
             set 
             { 
             // Font values must convert to FontsContainer.Fonts; anything else is logged under the
             // name "Font" and the current font stays.
-            if(Validation.ValidateAndConvert((dynamic)value, typeof(FontsContainer.Fonts), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Font")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Font =  __converted_value, VarwinObjectDescriptor.gameObject);}
+            if(Validation.ValidateAndConvert((dynamic)value, typeof(FontsContainer.Fonts), out dynamic __converted_value) == false) { UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, "Font")); } else { DebugUtils.ExecuteActionWithTryCatch(() => VText.Font =  __converted_value, VarwinObjectDescriptor.gameObject);}
             }
         }
     }

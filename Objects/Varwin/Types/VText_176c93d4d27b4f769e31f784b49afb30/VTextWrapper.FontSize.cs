@@ -14,7 +14,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object Size
         {
-            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.Size, VarwinObjectDescriptor.gameObject); }
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.Size, VarwinObjectDescriptor.gameObject); }
             set
             {
                 object validated_value_to_set;
@@ -24,7 +24,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 {
                     // The dynamic cast defers conversion to run time, so the validated object is
                     // bound to whatever type the underlying property declares.
-                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Size = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText.Size = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
                 }
                 else
                 {
@@ -44,13 +44,13 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object SetMaxFontSize
         {
-            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetMaxFontSize, VarwinObjectDescriptor.gameObject); }
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.SetMaxFontSize, VarwinObjectDescriptor.gameObject); }
             set
             {
                 object validated_value_to_set;
                 if (Validation.ValidateAndConvert(value, typeof(System.Single), out validated_value_to_set))
                 {
-                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetMaxFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText.SetMaxFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
                 }
                 else
                 {
@@ -70,14 +70,14 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [SourceTypeContainer(typeof(float)), IgnoreLogicEditorGetter]
         public object SetMinFontSize
         {
-            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetMinFontSize, VarwinObjectDescriptor.gameObject); }
+            get { return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.SetMinFontSize, VarwinObjectDescriptor.gameObject); }
             set
             {
                 object validated_value_to_set;
                 // Same check as for Size. Nothing here keeps the minimum at or below the maximum.
                 if (Validation.ValidateAndConvert(value, typeof(System.Single), out validated_value_to_set))
                 {
-                    DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetMinFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => VText.SetMinFontSize = (dynamic)validated_value_to_set, VarwinObjectDescriptor.gameObject);
                 }
                 else
                 {

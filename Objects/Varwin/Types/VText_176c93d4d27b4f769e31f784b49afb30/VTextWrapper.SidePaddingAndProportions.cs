@@ -24,7 +24,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 				// through DebugUtils with this object's gameObject.
 				return DebugUtils.ExecuteFunctionWithTryCatch(() => 
 				{
-					return this.VText_be1a1446.SetLeftPadding;
+					return this.VText.SetLeftPadding;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}
@@ -41,7 +41,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 				{
 				// This unboxing cast only holds because validation used typeof(int), so change
 				// both types together.
-				this.VText_be1a1446.SetLeftPadding = (int)__converted_value;
+				this.VText.SetLeftPadding = (int)__converted_value;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}
@@ -56,7 +56,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 			{
 				return DebugUtils.ExecuteFunctionWithTryCatch(() => 
 				{
-					return this.VText_be1a1446.SetRightPadding;
+					return this.VText.SetRightPadding;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}
@@ -71,7 +71,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 				}
 				DebugUtils.ExecuteActionWithTryCatch(() => 
 				{
-				this.VText_be1a1446.SetRightPadding = (int)__converted_value;
+				this.VText.SetRightPadding = (int)__converted_value;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}
@@ -90,7 +90,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 			{
 				return DebugUtils.ExecuteFunctionWithTryCatch(() => 
 				{
-					return this.VText_be1a1446.KeepTextProportions;
+					return this.VText.KeepTextProportions;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}
@@ -105,7 +105,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
 				}
 				DebugUtils.ExecuteActionWithTryCatch(() => 
 				{
-				this.VText_be1a1446.KeepTextProportions = (VText.KeepProportionOptions)__converted_value;
+				this.VText.KeepTextProportions = (VText.KeepProportionOptions)__converted_value;
 				},
 				this.VarwinObjectDescriptor.gameObject);
 			}

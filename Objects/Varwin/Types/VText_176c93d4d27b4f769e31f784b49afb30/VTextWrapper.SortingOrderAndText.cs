@@ -20,7 +20,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => { return VText_be1a1446.SortingOrder; }, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => { return VText.SortingOrder; }, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -31,7 +31,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 {
                     // __converted_value is dynamic, so this assignment to the int property is
                     // bound at run time.
-                    DebugUtils.ExecuteActionWithTryCatch(() => { VText_be1a1446.SortingOrder = __converted_value; }, VarwinObjectDescriptor.gameObject);
+                    DebugUtils.ExecuteActionWithTryCatch(() => { VText.SortingOrder = __converted_value; }, VarwinObjectDescriptor.gameObject);
                 }
                 else
                 {
@@ -48,7 +48,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             if (Validation.ValidateAndConvert(value, typeof(string), out __converted_value))
             {
                 // The cast to string makes this call bind at compile time rather than dynamically.
-                DebugUtils.ExecuteActionWithTryCatch(() => { VText_be1a1446.SetTextBlockly((string)__converted_value); }, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => { VText.SetTextBlockly((string)__converted_value); }, VarwinObjectDescriptor.gameObject);
             }
             else
             {
@@ -58,7 +58,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         [FunctionAttribute(new[]{ "get text", "мәтін алу", null, null, null, null, null, null, "獲取文字", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "텍스트 가져오기", null, null, null, null, null, null, "получить текущий текст", null, null, null, null, null, null, null, null, null, null, null})]
         public string GetTextBlockly()
         {
-            return DebugUtils.ExecuteFunctionWithTryCatch(() => { return VText_be1a1446.GetTextBlockly(); }, VarwinObjectDescriptor.gameObject);
+            return DebugUtils.ExecuteFunctionWithTryCatch(() => { return VText.GetTextBlockly(); }, VarwinObjectDescriptor.gameObject);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             get
             {
                 // Read failures are caught and reported against the owning scene object.
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.Underline, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.Underline, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -37,7 +37,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 }
                 // Exceptions from the assignment are caught and reported against the owning scene
                 // object instead of reaching the calling script.
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Underline = __converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.Underline = __converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         /// <summary>
@@ -52,7 +52,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.Strikethrough, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.Strikethrough, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -63,7 +63,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, (dynamic)value, "Strikethrough"));
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.Strikethrough = __converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.Strikethrough = __converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         /// <summary>
@@ -78,7 +78,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.HorizontalTextAlignment, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.HorizontalTextAlignment, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -89,7 +89,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, (dynamic)value, "HorizontalTextAlignment"));
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.HorizontalTextAlignment = __converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.HorizontalTextAlignment = __converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.VerticalTextAlignment, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -31,7 +31,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     // alignment.
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.VerticalTextAlignment = (Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment)__converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.VerticalTextAlignment = (Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30.VText.VerticalAlignment)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         [Variable("Set top padding to", "Мәтіннің жоғарғы шегінісі", null, null, null, null, null, null, "設定上邊界", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "상단 내부여백 설정", null, null, null, null, null, null, "отступ текста сверху", null, null, null, null, null, null, null, null, null, null, null)]
@@ -42,7 +42,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetTopPadding, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.SetTopPadding, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -54,7 +54,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     return;
                 }
                 // The cast relies on ValidateAndConvert having already produced an Int32.
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetTopPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.SetTopPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
         [Variable("Set bottom padding to", "мәтіннің төменгі шегінісі", null, null, null, null, null, null, "設定下邊界", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "하단 내부여백 설정", null, null, null, null, null, null, "отступ текста снизу", null, null, null, null, null, null, null, null, null, null, null)]
@@ -65,7 +65,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
         {
             get
             {
-                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText_be1a1446.SetBottomPadding, VarwinObjectDescriptor.gameObject);
+                return DebugUtils.ExecuteFunctionWithTryCatch(() => VText.SetBottomPadding, VarwinObjectDescriptor.gameObject);
             }
             set
             {
@@ -76,7 +76,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, value, nameof(SetBottomPadding)));
                     return;
                 }
-                DebugUtils.ExecuteActionWithTryCatch(() => VText_be1a1446.SetBottomPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
+                DebugUtils.ExecuteActionWithTryCatch(() => VText.SetBottomPadding = (System.Int32)__converted_value, VarwinObjectDescriptor.gameObject);
             }
         }
     }

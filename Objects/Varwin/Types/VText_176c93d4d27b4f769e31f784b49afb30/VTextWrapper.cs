@@ -12,7 +12,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
     public partial class VTextWrapper : Wrapper
     {
         public readonly Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
-        public readonly VText VText_be1a1446;
+        public readonly VText VText;
         public readonly TMPro.TextMeshProUGUI TextMeshProUGUI_f54dafb8;
         public readonly UnityEngine.UI.CanvasScaler CanvasScaler_0;
         public readonly UnityEngine.UI.GraphicRaycaster GraphicRaycaster_0;
@@ -39,7 +39,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             // The first VarwinObject under the descriptor, inactive children included, must be a
             // VText, or this cast throws and the wrapper is never built. A missing descriptor on
             // the GameObject also makes this line throw.
-            VText_be1a1446 = (VText) VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+            VText = (VText) VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
 
             // Each part is looked up by its registered name. A missing name leaves the field null
             // instead of throwing. With duplicate names the first entry wins. An entry of a
@@ -100,7 +100,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 // context, so a failing read is reported against that object.
                 return DebugUtils.ExecuteFunctionWithTryCatch(() =>
                 {
-                    return VText_be1a1446.TextColor;
+                    return VText.TextColor;
                 }, VarwinObjectDescriptor.gameObject);
             }
             set
@@ -108,7 +108,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 // Casting to dynamic picks the ValidateAndConvert overload from the value's
                 // runtime type. Any value that cannot become a Color is only logged, and the
                 // current colour stays unchanged.
-                if (!Validation.ValidateAndConvert((dynamic) value, typeof(UnityEngine.Color), out object convertedValue2175))
+                if (!Validation.ValidateAndConvert((dynamic) value, typeof(UnityEngine.Color), out object convertedValue))
                 {
                     global::UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, (dynamic) value, nameof(TextColor)));
                 }
@@ -119,7 +119,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                     // helper.
                     DebugUtils.ExecuteActionWithTryCatch(() =>
                     {
-                        (VText_be1a1446).TextColor = (UnityEngine.Color) (dynamic) convertedValue2175;
+                        VText.TextColor = (UnityEngine.Color) (dynamic) convertedValue;
                     }, VarwinObjectDescriptor.gameObject);
                 }
             }
@@ -137,14 +137,14 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
             {
                 return DebugUtils.ExecuteFunctionWithTryCatch(() =>
                 {
-                    return VText_be1a1446.PanelColor;
+                    return VText.PanelColor;
                 }, VarwinObjectDescriptor.gameObject);
             }
             set
             {
                 // A failed conversion logs an error naming PanelColor and leaves the panel colour
                 // as it was.
-                if (!Validation.ValidateAndConvert((dynamic) value, typeof(UnityEngine.Color), out object convertedValue45a1))
+                if (!Validation.ValidateAndConvert((dynamic) value, typeof(UnityEngine.Color), out object convertedValue))
                 {
                     global::UnityEngine.Debug.LogError(TypeValidationUtils.GetSetterValidateError(this, (dynamic) value, nameof(PanelColor)));
                 }
@@ -152,7 +152,7 @@ namespace Varwin.Types.VText_176c93d4d27b4f769e31f784b49afb30
                 {
                     DebugUtils.ExecuteActionWithTryCatch(() =>
                     {
-                        (VText_be1a1446).PanelColor = (UnityEngine.Color) (dynamic) convertedValue45a1;
+                        VText.PanelColor = (UnityEngine.Color) (dynamic) convertedValue;
                     }, VarwinObjectDescriptor.gameObject);
                 }
             }
