@@ -26,7 +26,7 @@ namespace Varwin.Types.BallsBox_9e5b0f3e9b1a4da5b66ec3789876049c
         {
             VarwinObjectDescriptor = gameObject.GetComponent<VarwinObjectDescriptor>();
 
-            VarwinObject_0 = (VarwinObject)VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
+            VarwinObject_0 = VarwinObjectDescriptor.GetComponentInChildren<VarwinObject>(true);
 
             BallsBox_0 = (BallsBox)VarwinObjectDescriptor
                 .Components

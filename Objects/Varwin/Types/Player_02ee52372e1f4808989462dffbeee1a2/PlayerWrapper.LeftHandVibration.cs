@@ -31,26 +31,23 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		{
 			// Each argument arrives as dynamic from visual logic, so it must be converted to float
 			// before use; a failed conversion logs an error and ends the action without vibrating.
-			if(!(Validation.ValidateAndConvert(strength, typeof(float),out dynamic var0)))
+			if(!(Validation.ValidateAndConvert(strength, typeof(float),out dynamic convertedStrength)))
 			{
 				// The trailing index (0 for strength, 1 for duration) tells the error message
 				// which argument failed.
 				UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, strength, nameof(HandsController_1_VibrateWithParamsForLeftHand), 0));
 				yield break;
 			}
-			if(!(Validation.ValidateAndConvert(duration, typeof(float),out dynamic var1)))
+			if(!(Validation.ValidateAndConvert(duration, typeof(float),out dynamic convertedDuration)))
 			{
 				UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, duration, nameof(HandsController_1_VibrateWithParamsForLeftHand), 1));
 				yield break;
 			}
-			HandsController var2 = Hands;
 			// The casts are valid only because the checks above succeeded; strength is meant to
 			// lie in 0 to 1 and duration is in seconds.
-			var var3 = (float)var0;
-			var var4 = (float)var1;
 			// The vibration coroutine runs wrapped so an exception inside it is caught rather than
 			// ending this action, and this action waits until it finishes.
-			yield return DebugUtils.StartCoroutineWithTryCatch(var2.VibrateWithParamsForLeftHand(var3, var4), VarwinObjectDescriptor.gameObject);
+			yield return DebugUtils.StartCoroutineWithTryCatch(Hands.VibrateWithParamsForLeftHand((float)convertedStrength, (float)convertedDuration), VarwinObjectDescriptor.gameObject);
 		}
 	}
 }

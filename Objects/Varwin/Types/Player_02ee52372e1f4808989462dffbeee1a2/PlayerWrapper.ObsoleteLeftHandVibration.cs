@@ -40,14 +40,11 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 				Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, interval, "HandsController_1_VibrateWithParamsForLeftHand", 2));
 				yield break;
 			}
-			// The converted values are still dynamic, so they are cast to float here to match the
+			// The converted values are still dynamic, so they are cast to float in the
 			// typed vibration call.
-			var typedStrength=(float)convertedStrength;
-			var typedDuration=(float)convertedDuration;
-			var typedInterval=(float)convertedInterval;
 			// Runs the vibration as a coroutine on this object's game object and waits for it, so
 			// the block finishes only when the vibration does.
-			yield return DebugUtils.StartCoroutineWithTryCatch(Hands.VibrateWithParamsForLeftHand (typedStrength,typedDuration,typedInterval),VarwinObjectDescriptor.gameObject);
+			yield return DebugUtils.StartCoroutineWithTryCatch(Hands.VibrateWithParamsForLeftHand ((float)convertedStrength,(float)convertedDuration,(float)convertedInterval),VarwinObjectDescriptor.gameObject);
 		}
 	}
 }

@@ -14,29 +14,29 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 		[System.Obsolete()]
 		public System.Collections.IEnumerator HandsController_1_VibrateWithParamsForRightHand([SourceTypeContainer(typeof(float))] dynamic strength, [SourceTypeContainer(typeof(float))] dynamic duration, [SourceTypeContainer(typeof(float))] dynamic interval)
 		{
-			dynamic @var;
+			dynamic convertedStrength;
 			// Each argument is validated and converted to float in order; the first failure logs
 			// an error naming its argument index (0, 1 or 2) and ends the block without vibrating.
-			if (!Validation.ValidateAndConvert(strength, typeof(float), out @var))
+			if (!Validation.ValidateAndConvert(strength, typeof(float), out convertedStrength))
 			{
 				UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, strength, "HandsController_1_VibrateWithParamsForRightHand", 0));
 				yield break;
 			}
-			dynamic var2;
-			if (!Validation.ValidateAndConvert(duration, typeof(float), out var2))
+			dynamic convertedDuration;
+			if (!Validation.ValidateAndConvert(duration, typeof(float), out convertedDuration))
 			{
 				UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, duration, "HandsController_1_VibrateWithParamsForRightHand", 1));
 				yield break;
 			}
-			dynamic var3;
-			if (!Validation.ValidateAndConvert(interval, typeof(float), out var3))
+			dynamic convertedInterval;
+			if (!Validation.ValidateAndConvert(interval, typeof(float), out convertedInterval))
 			{
 				UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, interval, "HandsController_1_VibrateWithParamsForRightHand", 2));
 				yield break;
 			}
 			// The caller waits on the vibration coroutine. It runs wrapped in a try/catch on the
 			// descriptor's game object, so an exception inside it does not escape into this block.
-			yield return DebugUtils.StartCoroutineWithTryCatch(Hands.VibrateWithParamsForRightHand((float)(@var), (float)(var2), (float)(var3)), VarwinObjectDescriptor.gameObject);
+			yield return DebugUtils.StartCoroutineWithTryCatch(Hands.VibrateWithParamsForRightHand((float)convertedStrength, (float)convertedDuration, (float)convertedInterval), VarwinObjectDescriptor.gameObject);
 		}
 	}
 }

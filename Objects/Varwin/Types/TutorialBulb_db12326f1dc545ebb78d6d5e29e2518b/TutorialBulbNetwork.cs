@@ -10,7 +10,7 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
         /// <summary>
         /// Starts at the default Color until spawn copies the bulb's colour in.
         /// </summary>
-        public NetworkVariable<Color> BumpColor = new NetworkVariable<Color>();
+        public NetworkVariable<Color> BulbColor = new NetworkVariable<Color>();
         public NetworkVariable<TutorialBulb.States> State = new NetworkVariable<TutorialBulb.States>(TutorialBulb.States.On);
         private TutorialBulb _tutorialBulb;
 
@@ -23,14 +23,14 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
             // server update.
             if (IsServer)
             {
-                BumpColor.Value = _tutorialBulb.SetColor;
+                BulbColor.Value = _tutorialBulb.SetColor;
                 State.Value = _tutorialBulb.State;
             }
             else
             {
-                BumpColor.OnValueChanged += OnSetColorChanged;
+                BulbColor.OnValueChanged += OnSetColorChanged;
                 State.OnValueChanged += OnStateChanged;
-                _tutorialBulb.SetColor = BumpColor.Value;
+                _tutorialBulb.SetColor = BulbColor.Value;
                 _tutorialBulb.State = State.Value;
             }
         }
@@ -42,7 +42,7 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
             // Mirrors the spawn branch: only clients subscribed, so only they unsubscribe.
             if (IsServer) return;
 
-            BumpColor.OnValueChanged -= OnSetColorChanged;
+            BulbColor.OnValueChanged -= OnSetColorChanged;
             State.OnValueChanged -= OnStateChanged;
         }
 
@@ -53,9 +53,9 @@ namespace Varwin.Types.TutorialBulb_db12326f1dc545ebb78d6d5e29e2518b
         private void FixedUpdate()
         {
             if (!IsServer) return;
-            if (BumpColor.Value != _tutorialBulb.SetColor)
+            if (BulbColor.Value != _tutorialBulb.SetColor)
             {
-                BumpColor.Value = _tutorialBulb.SetColor;
+                BulbColor.Value = _tutorialBulb.SetColor;
             }
 
             if (State.Value != _tutorialBulb.State)
