@@ -18,7 +18,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         [LogicGroup("Controllers vibration", "Контроллердің дірілі", null, null, null, null, null, null, "控制器振動", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "컨트롤러 진동", null, null, null, null, null, null, "Вибрации контроллеров", null, null, null, null, null, null, null, null, null, null, null)]
         [LogicTooltip("Start vibration for a selected controller. Duration determines the duration of one vibration. Interval determines the time between vibrations. Vibration duration is supported only with 'Oculus'", "Таңдалған контроллер үшін дірілді қосу. Ұзақтық бір дірілдің ұзақтығымен анықталады. Интервал тербелістер арасындағы уақытпен анықталады. Дірілдің ұзақтығы тек 'Oculus' шлемдерінде ғана сақталады", null, null, null, null, null, null, "啟動選定控制器的振動。持續時間決定一次振動的持續時間。間隔決定振動之間的時間間隔。振動持續時間僅支援 \"Oculus\"。", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "선택한 컨트롤러에 대한 진동을 시작합니다. 지속 시간은 진동 한 번의 지속 시간을 결정합니다. 간격은 진동 사이의 시간을 결정합니다. 진동 지속 시간은 '메타퀘스트'에서만 지원됩니다.", null, null, null, null, null, null, "Включить вибрацию для выбранного контроллера. Продолжительность определяет длительность одной вибрации. Интервал определяет время между вибрациями. Продолжительность вибрации поддерживается только на шлемах 'Oculus'", null, null, null, null, null, null, null, null, null, null, null)]
         [Action("Vibrate for", "Үшін дірілдету", null, null, null, null, null, null, "振動用於", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "의 다음 손에서 진동:", null, null, null, null, null, null, "Завибрировать для ", null, null, null, null, null, null, null, null, null, null, null)]
-        public IEnumerator HandsController_1_VibrateWithIntervals([UseValueList("PlayerHand")][SourceTypeContainer(typeof(PlayerHand))]object hand,[SourceTypeContainer(typeof(float))]object strength,[SourceTypeContainer(typeof(float))]object duration,[SourceTypeContainer(typeof(float))]object invterval,[SourceTypeContainer(typeof(int))]object vibrationCount)
+        public IEnumerator HandsController_1_VibrateWithIntervals([UseValueList("PlayerHand")][SourceTypeContainer(typeof(PlayerHand))]object hand,[SourceTypeContainer(typeof(float))]object strength,[SourceTypeContainer(typeof(float))]object duration,[SourceTypeContainer(typeof(float))]object interval,[SourceTypeContainer(typeof(int))]object vibrationCount)
         {
             // Each argument arrives as object from the visual-scripting graph and is checked in
             // declaration order. The first one that fails logs one error and ends the coroutine,
@@ -41,9 +41,9 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
                 Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, duration, "HandsController_1_VibrateWithIntervals", 2));
                 yield break;
             }
-            if(!Validation.ValidateAndConvert(invterval, typeof(float), out dynamic intervalLocal))
+            if(!Validation.ValidateAndConvert(interval, typeof(float), out dynamic intervalLocal))
             {
-                Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, invterval, "HandsController_1_VibrateWithIntervals", 3));
+                Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, interval, "HandsController_1_VibrateWithIntervals", 3));
                 yield break;
             }
             if(!Validation.ValidateAndConvert(vibrationCount, typeof(int), out dynamic vibrationCountLocal))

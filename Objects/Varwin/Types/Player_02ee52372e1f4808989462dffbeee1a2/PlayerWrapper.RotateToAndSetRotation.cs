@@ -25,13 +25,13 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
         /// </summary>
         [LogicGroup("Rotation", "Айналу", null, null, null, null, null, null, "旋轉", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "회전", null, null, null, null, null, null, "Вращение", null, null, null, null, null, null, null, null, null, null, null)]
         [Action("instantly rotate", "лезде бұрылу", null, null, null, null, null, null, "旋轉", null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "을(를) 다음 기준으로 즉시 회전", null, null, null, null, null, null, "мгновенно повернуться", null, null, null, null, null, null, null, null, null, null, null)]
-        public void RotateTo([SourceTypeContainer(typeof(Player.RotationTypes))][UseValueList("RotationTypes")] object rotationTapes, [SourceTypeContainer(typeof(Wrapper))] object target)
+        public void RotateTo([SourceTypeContainer(typeof(Player.RotationTypes))][UseValueList("RotationTypes")] object rotationType, [SourceTypeContainer(typeof(Wrapper))] object target)
         {
             // Both converted values start null and are filled by reference, and only a successful
             // conversion lets the casts below go ahead.
-            object _rotationTapes = null;
-            object _target = null;if (!Validation.ValidateAndConvert(rotationTapes, typeof(Player.RotationTypes), ref _rotationTapes))
-            { global::UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, rotationTapes,"RotateTo",0));
+            object _rotationType = null;
+            object _target = null;if (!Validation.ValidateAndConvert(rotationType, typeof(Player.RotationTypes), ref _rotationType))
+            { global::UnityEngine.Debug.LogError(TypeValidationUtils.GetMethodValidateError(this, rotationType,"RotateTo",0));
             return;
             }
             
@@ -47,7 +47,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
             // object's game object instead of reaching the logic that called the block.
             DebugUtils.ExecuteActionWithTryCatch(() =>
             {
-            Player.RotateTo((Player.RotationTypes)_rotationTapes, (Wrapper)_target);return;
+            Player.RotateTo((Player.RotationTypes)_rotationType, (Wrapper)_target);return;
             }, VarwinObjectDescriptor.gameObject);
         }
  
